@@ -1,0 +1,697 @@
+using Ionic.Zip;
+using System;
+using System.ComponentModel;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+/// <summary>
+///     HostUI
+/// </summary>
+public sealed class BackupPanel : UserControl
+{
+    #region Class Members
+
+    /// <summary>
+    ///     Keeps track o the Backups in the Backup directory.
+    /// </summary>
+    private readonly BackupStore backupStore = new BackupStore();
+
+    /// <summary>
+    ///     Keepstrack of the form settigns.
+    /// </summary>
+    private readonly Settings settings = new Settings();
+
+    /// <summary>
+    ///     Backup list.
+    /// </summary>
+    private List<BackupEntry> backups;
+
+    /// <summary>
+    ///     Currently selected back
+    /// </summary>
+    private string selectedBackup;
+
+    /// <summary>
+    ///     Date Encryption
+    /// </summary>
+    private readonly string key = "ENCRYPTION_KEY_PLACEHOLDER";
+
+    /// <summary>
+    ///     Directory of the system hosts file.
+    /// </summary>
+    private readonly string hostsDirectory = @"C:\Windows\System32\drivers\etc\";
+
+    /// <summary>
+    ///     Key of the stored backups.
+    /// </summary>
+    private const string BackupKey = "BACKUP_KEY_PLACEHOLDER";
+
+    /// <summary>
+    ///     Password of the exported backup archives.
+    /// </summary>
+    private const string ArchivePassword = "ARCHIVE_PASSWORD_PLACEHOLDER";
+
+    private IContainer components;
+    private TextBox BackupApplyBox;
+    private Label infoLabel;
+    private Bunifu.UI.WinForms.BunifuDropdown BackupDropdown;
+    private Bunifu.UI.WinForms.BunifuButton.BunifuButton BackupView;
+    private Bunifu.UI.WinForms.BunifuButton.BunifuButton BackupApply;
+    private Label infoLabelThree;
+    private Bunifu.UI.WinForms.BunifuButton.BunifuButton BackupCreate;
+    private Bunifu.UI.WinForms.BunifuButton.BunifuButton NewRestore;
+
+    #endregion
+
+    /// <summary>
+    ///     Constructor
+    /// </summary>
+    public BackupPanel()
+    {
+        InitializeComponent();
+    }
+
+    /// <summary>
+    ///     Full path of the system hosts file.
+    /// </summary>
+    private static string HostsPath
+    {
+        // Derived from the system folder, so on a standard install this is
+        // C:\Windows\System32\drivers\etc\hosts. hostsDirectory is a fixed path and does not
+        // follow the system folder.
+        get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), @"drivers\etc\hosts"); }
+    }
+
+    /// <summary>
+    ///     Public method exposes color changing for the private control.
+    /// </summary>
+    public void ApplyTheme()
+    {
+        settings.Load();
+        if (settings.darkTeme)
+        {
+            BackColor = Color.FromArgb(41, 39, 40);
+            BackupApplyBox.BackColor = Color.FromArgb(41, 39, 40);
+            BackupApplyBox.ForeColor = SystemColors.Control;
+            infoLabel.ForeColor = SystemColors.Control;
+            infoLabelThree.ForeColor = SystemColors.Control;
+        }
+        else
+        {
+            BackColor = SystemColors.Control;
+            BackupApplyBox.BackColor = SystemColors.Control;
+            BackupApplyBox.ForeColor = Color.Black;
+            infoLabel.ForeColor = Color.Black;
+            infoLabelThree.ForeColor = Color.Black;
+        }
+    }
+
+    /// <summary>
+    ///     On control load
+    /// </summary>
+    protected override void OnCreateControl()
+    {
+        base.OnCreateControl();
+    }
+
+    /// <summary>
+    ///     Public method that exposes the Initialization of this control. 
+    /// </summary>
+    public void RefreshBackups()
+    {
+        // Hide Buttons
+        BackupView.Visible = false;
+        // These stay hidden until ApplyBackupEvent verifies a selected backup, so the export,
+        // delete and apply handlers only run after a selection.
+        BackupApply.Visible = false;
+        BackupDropdown.Visible = false;
+        BackupApplyBox.Visible = false;
+        infoLabelThree.Visible = false;
+        BackupCreate.Visible = false;
+        ApplyTheme();
+
+
+        // Empty text means "no verified backup"; ViewBackupEvent and SaveBackupEvent check its
+        // length.
+        BackupApplyBox.Text = string.Empty;
+        infoLabel.Text = Localizer2.Get("Select a backup");
+        // Captions differ from field names: BackupView applies, BackupApply deletes and
+        // BackupCreate exports.
+        BackupView.ButtonText = Localizer2.Get("Apply Backup");
+        BackupApply.ButtonText = Localizer2.Get("Delete Backup");
+        BackupCreate.ButtonText = Localizer2.Get("Export Backup");
+        NewRestore.ButtonText = Localizer2.Get("Import Backup");
+
+        // Items are added in the order Backups() returns them, so a dropdown index is also an
+        // index into that list. The handlers re-read the list and rely on the same order.
+        BackupDropdown.Items.Clear();
+        BackupDropdown.Text = string.Empty;
+        backups = backupStore.Backups();
+        SetupHelper.IsInstalled();
+        if (backups.Count > 0)
+        {
+            BackupDropdown.Visible = true;
+        }
+        else
+        {
+            infoLabel.Text = Localizer2.Get("No backups found.");
+        }
+
+        for (var i = 0; i < backups.Count; i++)
+        {
+            BackupDropdown.Items.Add(backups.ElementAt(i).BackName);
+        }
+    }
+
+    /// <summary>
+    ///     Reloads the backup list.
+    /// </summary>
+    private void CreateBackupEvent(object sender, EventArgs e)
+    {
+        RefreshBackups();
+    }
+
+ 
+
+    /// <summary>
+    ///     Export Event
+    /// </summary>
+    private void ExportEvent(object sender, EventArgs e)
+    {
+        // This button is visible only after a verified selection, so SelectedIndex is not -1 here.
+        var selectedIndex = BackupDropdown.SelectedIndex;
+        var lists = backupStore.Backups();
+        // Paths are joined by plain concatenation, so GetDataDirectory() must return a path ending
+        // in a separator.
+        var hostPath = Program.GetDataDirectory() + "Backups/" +
+                       lists.ElementAt(selectedIndex).FileName;
+        // Copied under the fixed name hosts.backup because import looks up exactly that entry
+        // name. An existing copy is overwritten.
+        File.Copy(hostPath, Program.GetDataDirectory() + "Backups/" + "hosts.backup", true);
+        if (File.Exists(hostPath))
+        {
+            var saveFileDialog = new SaveFileDialog
+            {
+                FileName = lists.ElementAt(selectedIndex).BackName + ".hostsclean",
+                Filter = "Backups(*.hostsclean)| *.hostsclean"
+            };
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                using (var zip = new ZipFile(Encoding.GetEncoding("utf-8")))
+                {
+                    // Stored without compression; the payload is already encrypted text.
+                    zip.CompressionLevel = Ionic.Zlib.CompressionLevel.None;
+                    // Must match the password OpenRawContent sets, or import cannot extract the
+                    // entry.
+                    zip.Password = ArchivePassword;
+                    // An empty directory path puts the entry at the archive root as hosts.backup.
+                    zip.AddFile(Program.GetDataDirectory() + "Backups/" + "hosts.backup",
+                        string.Empty);
+                    zip.Save(saveFileDialog.FileName);
+                }
+
+                // The temporary copy is removed once the archive is saved.
+                if (File.Exists(Program.GetDataDirectory() + "Backups/" + "hosts.backup"))
+                {
+                    File.Delete(Program.GetDataDirectory() + "Backups/" + "hosts.backup");
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    ///     Creates a memory stream from the designated file within the password zip archive.
+    /// </summary>
+    /// <param name="zipLocation">Zip location path.</param>
+    /// <param name="chosenFile">"Selected back."</param>
+    /// <returns>Returns a MemoryStream contaning the contents of the file.</returns>
+    private MemoryStream OpenRawContent(string zipLocation, string chosenFile)
+    {
+        // The caller owns the returned stream and must dispose it.
+        var memoryStream = new MemoryStream();
+        using (var zip = ZipFile.Read(zipLocation))
+        {
+            zip.Password = ArchivePassword;
+            zip[chosenFile].Extract(memoryStream);
+        }
+
+        // Extract leaves the position at the end. Rewinding lets the caller read from the first
+        // byte.
+        memoryStream.Seek(0L, SeekOrigin.Begin);
+        return memoryStream;
+    }
+
+    private void NewRestore_Click(object sender, EventArgs e)
+    {
+        var openFileDialog = new OpenFileDialog { Filter = "Backups(*.hostsclean)| *.hostsclean" };
+        if (openFileDialog.ShowDialog() == DialogResult.OK)
+        {
+            string decryptString = null;
+            using (var memoryStream = OpenRawContent(openFileDialog.FileName, "hosts.backup"))
+            {
+                byte[] buffer = new byte[memoryStream.Length];
+                memoryStream.Read(buffer, 0, buffer.Length);
+                // Decoded with Encoding.Default, as stored files are in ApplyBackupEvent, so both
+                // paths give Decrypt text decoded the same way.
+                decryptString = AesHelper.Decrypt(Encoding.Default.GetString(buffer), BackupKey);
+                memoryStream.Close();
+            }
+
+            // A backup is stored only when decryption yields a string.
+            if (decryptString != null)
+            {
+                var store = new BackupStore();
+                // Stored under a newly created ID.
+                store.Backups(BackupStore.createBackupID(), decryptString);
+                Logger.Log("Backup successfully imported.");
+                RefreshBackups();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Wired to the dropdown's SelectedIndexChanged. A backup is shown only if its file exists and
+    /// its hash matches the decrypted stored MD5, compared case-insensitively. A missing file
+    /// leaves the panel unchanged.
+    /// </summary>
+    private void ApplyBackupEvent(object sender, EventArgs e)
+    {
+        var lists = backupStore.Backups();
+        if (File.Exists(Program.GetDataDirectory() + "Backups/" + lists.ElementAt(BackupDropdown.SelectedIndex).FileName))
+        {
+            if (SetupHelper.EqualsIgnoreCase(AesHelper.Decrypt(lists.ElementAt(BackupDropdown.SelectedIndex).MD5, BackupKey),
+                SetupHelper.ComputeFileHash(
+                    Program.GetDataDirectory() + "Backups/" + lists.ElementAt(BackupDropdown.SelectedIndex).FileName)))
+            {
+                // Remembered for SaveBackupEvent, which acts on it later.
+                selectedBackup = lists.ElementAt(BackupDropdown.SelectedIndex).FileName;
+                using (var fileStream = File.OpenRead(Program.GetDataDirectory() + "Backups/" +
+                                                      lists.ElementAt(BackupDropdown.SelectedIndex).FileName))
+                {
+                    var array = new byte[fileStream.Length];
+                    fileStream.Read(array, 0, array.Length);
+                    var empty = Encoding.Default.GetString(array);
+                    BackupApplyBox.Text = AesHelper.Decrypt(empty, BackupKey);
+                }
+
+                // The apply button appears only when SetupHelper.IsMissing() is true. The other
+                // actions appear for every verified backup.
+                if (SetupHelper.IsMissing())
+                {
+                    BackupView.Visible = true;
+                }
+
+                BackupApply.Visible = true;
+                BackupApplyBox.Visible = true;
+                infoLabelThree.Visible = true;
+                BackupCreate.Visible = true;
+                infoLabelThree.Text = Localizer2.GetFormat("Backup Created: {0}",
+                    new object[] { lists.ElementAt(BackupDropdown.SelectedIndex).DateTime });
+                return;
+            }
+
+            // On a checksum mismatch the entry is passed to backupStore.Backups by its BackName,
+            // and the list is reloaded.
+            var toast = new NotificationForm(
+                this, Localizer2.Get("Hosts Backup"),
+                Localizer2.Get("The checksum on this file commits to it being corrupted. Please try a different file."),
+                Color.Red, 1);
+            toast.Show();
+            backupStore.Backups(lists.ElementAt(BackupDropdown.SelectedIndex).BackName);
+            RefreshBackups();
+        }
+    }
+
+    private void ViewBackupEvent(object sender, EventArgs e)
+    {
+        // Empty text means no backup has been verified since the last refresh.
+        if (BackupApplyBox.Text.Length == 0)
+        {
+            var toast = new NotificationForm(
+                this, Localizer2.Get("Hosts Backup"),
+                Localizer2.Get("No back selected."),
+                Color.Red, 1);
+            toast.Show();
+        }
+        else
+        {
+            // Writes the shown backup text to the hosts file.
+            CommitChanges();
+            var toast2 = new NotificationForm(
+                this, Localizer2.Get("Backup info"),
+                Localizer2.Get("Backup Loaded!"),
+                Color.Green, 0);
+            toast2.Show();
+        }
+    }
+
+    private void SaveBackupEvent(object sender, EventArgs e)
+    {
+        if (BackupApplyBox.Text.Length == 0)
+        {
+            var toast = new NotificationForm(
+                this, Localizer2.Get("Hosts Backup"),
+                Localizer2.Get("No back selected."),
+                Color.Red, 1);
+            toast.Show();
+        }
+        else
+        {
+            backupStore.Backups(selectedBackup);
+            var toast2 = new NotificationForm(
+                this, Localizer2.Get("Backup info"),
+                Localizer2.Get("Backup Successfully Saved!"),
+                Color.Green, 0);
+            toast2.Show();
+            RefreshBackups();
+        }
+    }
+
+    /// <summary>
+    /// Example: ReadOnly|Hidden|Archive is 1|2|32 = 35. Removing ReadOnly gives 34, which is
+    /// Hidden|Archive.
+    /// </summary>
+    private static FileAttributes RemoveAttribute(FileAttributes attributes, FileAttributes attributesToRemove)
+    {
+        return attributes & ~attributesToRemove;
+    }
+
+    public void CommitChanges()
+    {
+        // ReadOnly and Hidden are recorded before they are cleared, so they can be put back after
+        // the write.
+        var readOnly = false;
+        var hidden = false;
+        // Outside this branch the attributes are left alone and both flags stay false, so nothing
+        // is re-applied afterwards.
+        if (SetupHelper.IsInstalled())
+        {
+            var attributes = File.GetAttributes(HostsPath);
+            if ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+            {
+                readOnly = true;
+            }
+
+            if ((attributes & FileAttributes.Hidden) == FileAttributes.Hidden)
+            {
+                hidden = true;
+            }
+
+            // Re-read after each change so the second removal starts from the attributes actually
+            // on disk.
+            attributes = File.GetAttributes(HostsPath);
+            if ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+            {
+                attributes = RemoveAttribute(attributes, FileAttributes.ReadOnly);
+                SetupHelper.SetAttributes(HostsPath, attributes);
+            }
+
+            attributes = File.GetAttributes(HostsPath);
+            if ((attributes & FileAttributes.Hidden) == FileAttributes.Hidden)
+            {
+                attributes = RemoveAttribute(attributes, FileAttributes.Hidden);
+                SetupHelper.SetAttributes(HostsPath, attributes);
+            }
+        }
+
+        // Runs whether or not IsInstalled() was true.
+        SetupHelper.WriteFile(BackupApplyBox.Text);
+        if (readOnly)
+        {
+            // ORs onto the attributes as they are after the write, keeping whatever the write left
+            // set.
+            SetupHelper.SetAttributes(HostsPath, File.GetAttributes(HostsPath) | FileAttributes.ReadOnly);
+        }
+
+        if (hidden)
+        {
+            SetupHelper.SetAttributes(HostsPath,
+                File.GetAttributes(HostsPath) | FileAttributes.Hidden);
+        }
+
+        // The hash of hosts.md5 in hostsDirectory and the timestamp are stored encrypted with key,
+        // and Save persists both together.
+        settings.MD5Hosts = AesHelper.Encrypt(SetupHelper.ComputeFileHash(hostsDirectory + "hosts.md5"), key);
+        // ToString() uses the current culture, so the stored date format depends on the machine.
+        settings.MD5HostsDate = AesHelper.Encrypt(DateTime.Now.ToString(), key);
+        settings.Save();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        var resources = new ComponentResourceManager(typeof(BackupPanel));
+        var viewHoverState = new Bunifu.UI.WinForms.BunifuButton.BunifuButton.StateProperties();
+        var applyHoverState = new Bunifu.UI.WinForms.BunifuButton.BunifuButton.StateProperties();
+        var createHoverState = new Bunifu.UI.WinForms.BunifuButton.BunifuButton.StateProperties();
+        var restoreHoverState = new Bunifu.UI.WinForms.BunifuButton.BunifuButton.StateProperties();
+        BackupApplyBox = new TextBox();
+        infoLabel = new Label();
+        BackupDropdown = new Bunifu.UI.WinForms.BunifuDropdown();
+        BackupView = new Bunifu.UI.WinForms.BunifuButton.BunifuButton();
+        BackupApply = new Bunifu.UI.WinForms.BunifuButton.BunifuButton();
+        infoLabelThree = new Label();
+        BackupCreate = new Bunifu.UI.WinForms.BunifuButton.BunifuButton();
+        NewRestore = new Bunifu.UI.WinForms.BunifuButton.BunifuButton();
+        SuspendLayout();
+        // 
+        // BackupApplyBox
+        // 
+        BackupApplyBox.AcceptsReturn = true;
+        BackupApplyBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+        BackupApplyBox.BorderStyle = BorderStyle.None;
+        BackupApplyBox.Font = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
+        BackupApplyBox.Location = new Point(0, 100);
+        BackupApplyBox.Multiline = true;
+        BackupApplyBox.Name = "BackupApplyBox";
+        BackupApplyBox.ReadOnly = true;
+        BackupApplyBox.ScrollBars = ScrollBars.Vertical;
+        BackupApplyBox.Size = new Size(755, 408);
+        BackupApplyBox.TabIndex = 18;
+        // 
+        // infoLabel
+        // 
+        infoLabel.AutoSize = true;
+        infoLabel.Font = new Font(FontFamily.GenericSansSerif, 12f, FontStyle.Bold, GraphicsUnit.Point, 204);
+        infoLabel.Location = new Point(122, 10);
+        infoLabel.Name = "infoLabel";
+        infoLabel.Size = new Size(522, 19);
+        infoLabel.TabIndex = 20;
+        infoLabel.Text = "infoLabel";
+        // 
+        // BackupDropdown
+        // 
+        BackupDropdown.BackColor = SystemColors.Control;
+        BackupDropdown.BorderRadius = 2;
+        BackupDropdown.Cursor = Cursors.Hand;
+        BackupDropdown.Direction = Bunifu.UI.WinForms.BunifuDropdown.Directions.Down;
+        BackupDropdown.DisabledColor = Color.Gray;
+        BackupDropdown.DrawMode = DrawMode.OwnerDrawFixed;
+        BackupDropdown.DropdownBorderThickness = Bunifu.UI.WinForms.BunifuDropdown.BorderThickness.Thin;
+        BackupDropdown.DropDownStyle = ComboBoxStyle.DropDownList;
+        BackupDropdown.DropDownTextAlign = Bunifu.UI.WinForms.BunifuDropdown.TextAlign.Left;
+        BackupDropdown.FillDropDown = true;
+        BackupDropdown.FillIndicator = false;
+        BackupDropdown.FlatStyle = FlatStyle.Flat;
+        BackupDropdown.Font = new Font(FontFamily.GenericSansSerif, 11f, FontStyle.Bold);
+        BackupDropdown.ForeColor = Color.White;
+        BackupDropdown.FormattingEnabled = true;
+        BackupDropdown.Icon = null;
+        BackupDropdown.IndicatorColor = Color.White;
+        BackupDropdown.IndicatorLocation = Bunifu.UI.WinForms.BunifuDropdown.Indicator.Right;
+        BackupDropdown.ItemBackColor = Color.FromArgb(42, 42, 49);
+        BackupDropdown.ItemBorderColor = Color.FromArgb(42, 42, 49);
+        BackupDropdown.ItemForeColor = Color.GhostWhite;
+        BackupDropdown.ItemHeight = 20;
+        BackupDropdown.ItemHighLightColor = Color.LightSlateGray;
+        BackupDropdown.Location = new Point(3, 32);
+        BackupDropdown.Name = "BackupDropdown";
+        BackupDropdown.Size = new Size(274, 26);
+        BackupDropdown.TabIndex = 24;
+        BackupDropdown.Text = null;
+        BackupDropdown.SelectedIndexChanged += ApplyBackupEvent;
+        // 
+        // BackupView
+        // 
+        BackupView.BackColor = Color.Transparent;
+        BackupView.BackgroundImage = (Image)resources.GetObject("BackupView.BackgroundImage");
+        BackupView.ButtonText = "Apply Backup";
+        BackupView.ButtonTextMarginLeft = 0;
+        BackupView.Cursor = Cursors.Hand;
+        BackupView.DisabledBorderColor = Color.FromArgb(161, 161, 161);
+        BackupView.DisabledFillColor = Color.Gray;
+        BackupView.DisabledForecolor = Color.White;
+        BackupView.Font = new Font(FontFamily.GenericSansSerif, 11.25f, FontStyle.Bold);
+        BackupView.ForeColor = Color.White;
+        BackupView.IconLeftCursor = Cursors.Default;
+        BackupView.IconPadding = 10;
+        BackupView.IconRightCursor = Cursors.Default;
+        BackupView.IdleBorderColor = Color.FromArgb(0, 123, 148);
+        BackupView.IdleBorderRadius = 3;
+        BackupView.IdleBorderThickness = 1;
+        BackupView.IdleFillColor = Color.FromArgb(0, 150, 181);
+        BackupView.IdleIconLeftImage = null;
+        BackupView.IdleIconRightImage = null;
+        BackupView.Location = new Point(3, 61);
+        BackupView.Name = "BackupView";
+        viewHoverState.BorderColor = Color.FromArgb(0, 150, 181);
+        viewHoverState.BorderRadius = 1;
+        viewHoverState.BorderThickness = 1;
+        viewHoverState.FillColor = Color.FromArgb(0, 123, 148);
+        viewHoverState.IconLeftImage = null;
+        viewHoverState.IconRightImage = null;
+        BackupView.onHoverState = viewHoverState;
+        BackupView.Size = new Size(274, 33);
+        BackupView.TabIndex = 25;
+        BackupView.TextAlign = ContentAlignment.MiddleCenter;
+        BackupView.Click += ViewBackupEvent;
+        // 
+        // BackupApply
+        // 
+        BackupApply.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+        BackupApply.BackColor = Color.Transparent;
+        BackupApply.BackgroundImage = (Image)resources.GetObject("BackupApply.BackgroundImage");
+        BackupApply.ButtonText = "Delete Backup";
+        BackupApply.ButtonTextMarginLeft = 0;
+        BackupApply.Cursor = Cursors.Hand;
+        BackupApply.DisabledBorderColor = Color.FromArgb(161, 161, 161);
+        BackupApply.DisabledFillColor = Color.Gray;
+        BackupApply.DisabledForecolor = Color.White;
+        BackupApply.Font = new Font(FontFamily.GenericSansSerif, 11.25f, FontStyle.Bold);
+        BackupApply.ForeColor = Color.White;
+        BackupApply.IconLeftCursor = Cursors.Default;
+        BackupApply.IconPadding = 10;
+        BackupApply.IconRightCursor = Cursors.Default;
+        BackupApply.IdleBorderColor = Color.DarkRed;
+        BackupApply.IdleBorderRadius = 3;
+        BackupApply.IdleBorderThickness = 1;
+        BackupApply.IdleFillColor = Color.Red;
+        BackupApply.IdleIconLeftImage = null;
+        BackupApply.IdleIconRightImage = null;
+        BackupApply.Location = new Point(629, 61);
+        BackupApply.Name = "BackupApply";
+        applyHoverState.BorderColor = Color.Red;
+        applyHoverState.BorderRadius = 1;
+        applyHoverState.BorderThickness = 1;
+        applyHoverState.FillColor = Color.DarkRed;
+        applyHoverState.IconLeftImage = null;
+        applyHoverState.IconRightImage = null;
+        BackupApply.onHoverState = applyHoverState;
+        BackupApply.Size = new Size(123, 33);
+        BackupApply.TabIndex = 26;
+        BackupApply.TextAlign = ContentAlignment.MiddleCenter;
+        BackupApply.Click += SaveBackupEvent;
+        // 
+        // infoLabelThree
+        // 
+        infoLabelThree.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+        infoLabelThree.AutoSize = true;
+        infoLabelThree.Font = new Font(FontFamily.GenericSansSerif, 12f, FontStyle.Bold, GraphicsUnit.Point, 204);
+        infoLabelThree.Location = new Point(283, 34);
+        infoLabelThree.Name = "infoLabelThree";
+        infoLabelThree.Size = new Size(180, 19);
+        infoLabelThree.TabIndex = 27;
+        infoLabelThree.Text = "infoLabelThree";
+        // 
+        // BackupCreate
+        // 
+        BackupCreate.BackColor = Color.Transparent;
+        BackupCreate.BackgroundImage = (Image)resources.GetObject("BackupCreate.BackgroundImage");
+        BackupCreate.ButtonText = "Export Backup";
+        BackupCreate.ButtonTextMarginLeft = 0;
+        BackupCreate.Cursor = Cursors.Hand;
+        BackupCreate.DisabledBorderColor = Color.FromArgb(161, 161, 161);
+        BackupCreate.DisabledFillColor = Color.Gray;
+        BackupCreate.DisabledForecolor = Color.White;
+        BackupCreate.Font = new Font(FontFamily.GenericSansSerif, 11.25f, FontStyle.Bold);
+        BackupCreate.ForeColor = Color.White;
+        BackupCreate.IconLeftCursor = Cursors.Default;
+        BackupCreate.IconPadding = 10;
+        BackupCreate.IconRightCursor = Cursors.Default;
+        BackupCreate.IdleBorderColor = Color.FromArgb(0, 123, 148);
+        BackupCreate.IdleBorderRadius = 3;
+        BackupCreate.IdleBorderThickness = 1;
+        BackupCreate.IdleFillColor = Color.FromArgb(0, 150, 181);
+        BackupCreate.IdleIconLeftImage = null;
+        BackupCreate.IdleIconRightImage = null;
+        BackupCreate.Location = new Point(448, 61);
+        BackupCreate.Name = "BackupCreate";
+        createHoverState.BorderColor = Color.FromArgb(0, 150, 181);
+        createHoverState.BorderRadius = 1;
+        createHoverState.BorderThickness = 1;
+        createHoverState.FillColor = Color.FromArgb(0, 123, 148);
+        createHoverState.IconLeftImage = null;
+        createHoverState.IconRightImage = null;
+        BackupCreate.onHoverState = createHoverState;
+        BackupCreate.Size = new Size(175, 33);
+        BackupCreate.TabIndex = 28;
+        BackupCreate.TextAlign = ContentAlignment.MiddleCenter;
+        BackupCreate.Click += ExportEvent;
+        // 
+        // NewRestore
+        // 
+        NewRestore.BackColor = Color.Transparent;
+        NewRestore.BackgroundImage = (Image)resources.GetObject("NewRestore.BackgroundImage");
+        NewRestore.ButtonText = "Import Backup";
+        NewRestore.ButtonTextMarginLeft = 0;
+        NewRestore.Cursor = Cursors.Hand;
+        NewRestore.DisabledBorderColor = Color.FromArgb(161, 161, 161);
+        NewRestore.DisabledFillColor = Color.Gray;
+        NewRestore.DisabledForecolor = Color.White;
+        NewRestore.Font = new Font(FontFamily.GenericSansSerif, 11.25f, FontStyle.Bold);
+        NewRestore.ForeColor = Color.White;
+        NewRestore.IconLeftCursor = Cursors.Default;
+        NewRestore.IconPadding = 10;
+        NewRestore.IconRightCursor = Cursors.Default;
+        NewRestore.IdleBorderColor = Color.SpringGreen;
+        NewRestore.IdleBorderRadius = 3;
+        NewRestore.IdleBorderThickness = 1;
+        NewRestore.IdleFillColor = Color.MediumSpringGreen;
+        NewRestore.IdleIconLeftImage = null;
+        NewRestore.IdleIconRightImage = null;
+        NewRestore.Location = new Point(283, 61);
+        NewRestore.Name = "NewRestore";
+        restoreHoverState.BorderColor = Color.MediumSeaGreen;
+        restoreHoverState.BorderRadius = 1;
+        restoreHoverState.BorderThickness = 1;
+        restoreHoverState.FillColor = Color.SpringGreen;
+        restoreHoverState.IconLeftImage = null;
+        restoreHoverState.IconRightImage = null;
+        NewRestore.onHoverState = restoreHoverState;
+        NewRestore.Size = new Size(162, 33);
+        NewRestore.TabIndex = 29;
+        NewRestore.TextAlign = ContentAlignment.MiddleCenter;
+        NewRestore.Click += NewRestore_Click;
+        // 
+        // BackupPanel
+        // 
+        AutoScaleDimensions = new SizeF(6f, 13f);
+        AutoScaleMode = AutoScaleMode.Font;
+        BackColor = SystemColors.Control;
+        Controls.Add(NewRestore);
+        Controls.Add(BackupCreate);
+        Controls.Add(infoLabelThree);
+        Controls.Add(BackupApply);
+        Controls.Add(BackupView);
+        Controls.Add(BackupDropdown);
+        Controls.Add(infoLabel);
+        Controls.Add(BackupApplyBox);
+        Name = "BackupPanel";
+        Size = new Size(755, 511);
+        ResumeLayout(false);
+        PerformLayout();
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Net;
+using System.Threading;
+using HostsClean;
+using Newtonsoft.Json.Linq;
+
+public sealed class UpdateChecker
+{
+    private static VersionInfo latestVersion;
+    public static VersionInfo GetLatestVersion()
+    {
+        return latestVersion;
+    }
+    /// <summary>
+    /// Runs the version check and the data update on two separate threads; the caller waits for
+    /// neither.
+    /// </summary>
+    public static void StartUpdateCheck()
+    {
+        var thread = new Thread(CheckVersion) { Name = "HostsCleanUpdateVersion" };
+
+        Logger.Info("Execute Thread > HostsCleanUpdateVersion");
+        thread.Start();
+        var thread2 = new Thread(UpdateData) { Name = "HostsCleanUpdateData" };
+        thread2.Start();
+    }
+    private static void UpdateData()
+    {
+        var checker = new UpdateChecker2();
+        checker.CheckForUpdates();
+    }
+    private static void CheckVersion()
+    {
+        // Set process-wide before the request so the HTTPS call uses TLS 1.2.
+        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+
+        using (var wc = new WebClient()) {
+            // The GitHub API rejects requests that carry no user-agent header.
+            wc.Headers.Add("user-agent", Program.UserAgent);
+            try
+            {
+                var targetUrl = "https://api.github.com/repos/AdguardTeam/HostlistsRegistry/releases";
+                var json = wc.DownloadString(targetUrl);
+                // The first entry of the releases array is taken as the latest.
+                var jObject = JObject.Parse(JArray.Parse(json)[0].ToString());
+                latestVersion = new VersionInfo(jObject);
+            }
+            catch (WebException ex)
+            {
+                // On a network failure, the current version with empty texts is stored, so a
+                // result is still recorded.
+                latestVersion = new VersionInfo(Program.CurrentVersion, string.Empty, string.Empty);
+                Logger.Error("can't communicate with the server try again later :( ", ex);
+
+                if (ex.Status == WebExceptionStatus.ProtocolError)
+                {
+                    HttpWebResponse response = (HttpWebResponse)ex.Response;
+                    Console.WriteLine("Status Code : {0} ({1})", (int)response.StatusCode, response.StatusCode);
+                }
+            }
+        }
+    }
+}
