@@ -13,6 +13,11 @@ public class OptionAttribute : Attribute
         this.memberKey = memberKey;
     }
 
+    public OptionAttribute(object memberKey, bool translateAll) : this(memberKey)
+    {
+        TranslateAll = translateAll;
+    }
+
     public object GetValue()
     {
         return memberKey;

@@ -1,6 +1,9 @@
 using System;
 
-[AttributeUsage(AttributeTargets.Class)]
+/// <summary>
+/// AllowMultiple lets one target carry several scopes, each with its own value and flag.
+/// </summary>
+[AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Interface, AllowMultiple = true)]
 public sealed class ScopedAttribute : OptionAttribute
 {
     private string memberName;
@@ -10,11 +13,37 @@ public sealed class ScopedAttribute : OptionAttribute
         return memberName;
     }
 
+    private void SetValue2(string value)
+    {
+        memberName = value;
+    }
+
+    public ScopedAttribute() : base(null)
+    {
+        SetValue2(StringLookup.hn(-1379555578));
+    }
+
     /// <summary>
-    /// The base key is always null here, so Localizer always derives the key from the names.
+    /// The base key is null here, so Localizer derives the key from the names.
     /// </summary>
     public ScopedAttribute(string memberName) : base(null)
     {
-        this.memberName = memberName;
+        SetValue2(memberName);
+    }
+
+    public ScopedAttribute(string memberName, object value) : base(value)
+    {
+        SetValue2(memberName);
+    }
+
+    public ScopedAttribute(string memberName, object value, bool flag) : base(value, flag)
+    {
+        SetValue2(memberName);
+    }
+
+    public override string ToString()
+    {
+        // Joins the base value, this scope and the base flag into one string.
+        return string.Format(StringLookup.hn(-1379555571), GetValue(), GetValue2(), GetFlag());
     }
 }
