@@ -55,5 +55,7 @@ public sealed class FileLogger : LogBase
         // "|" ends every message: "a" then "b" gives "a|b|".
         var bytes = Encoding.UTF8.GetBytes(message + "|");
         logStream.Write(bytes, 0, bytes.Length);
+        // Flushed at once, so the file can be read while the program runs.
+        logStream.Flush();
     }
 }

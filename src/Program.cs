@@ -13,6 +13,10 @@ internal static class Program {
     public static readonly Versions setup = new Versions("HostsClean_New_1.0");
     public static readonly string EntryFile = "client.example";
     /// <summary>
+    /// The user-agent header sent with the update requests.
+    /// </summary>
+    public static readonly string UserAgent = "HostsClean_New";
+    /// <summary>
     /// The main entry point for the application.
     /// </summary>
     [STAThread]

@@ -1,0 +1,11 @@
+public sealed partial class SettingsDialog
+{
+    public enum DialogKind
+    {
+        Question,
+        Information,
+        Warning,
+        Error,
+        IOof
+    }
+}
