@@ -48,7 +48,7 @@ public sealed class BackupPanel : UserControl
     /// <summary>
     ///     Key of the stored backups.
     /// </summary>
-    private const string BackupKey = "BACKUP_KEY_PLACEHOLDER";
+    internal const string BackupKey = "BACKUP_KEY_PLACEHOLDER";
 
     /// <summary>
     ///     Password of the exported backup archives.
