@@ -169,7 +169,7 @@ public sealed partial class HostsEditorControl : UserControl
             return;
         }
         // предупреждение перед записью содержимого в файл Hosts
-        SettingsDialog alert = new SettingsDialog().SetDialogKind(SettingsDialog.DialogKind.Warning)
+        SettingsDialog alert = new SettingsDialog().SetDialogKind(SettingsDialog.DialogKind.Question)
         .SetTitleText(Localizer2.Get(StringLookup.Get(-1379553846)))
          .SetMessageText(Localizer2.Get(StringLookup.Get(-1379553882)));
         //Подтверждение пользователя
@@ -306,7 +306,7 @@ public sealed partial class HostsEditorControl : UserControl
 
     private void LoadFromFileClick(object sender, EventArgs e)
     {
-        SettingsDialog alert = new SettingsDialog().SetDialogKind(SettingsDialog.DialogKind.Warning).SetTitleText(Localizer2.Get(StringLookup.Get(-1379553846)))
+        SettingsDialog alert = new SettingsDialog().SetDialogKind(SettingsDialog.DialogKind.Question).SetTitleText(Localizer2.Get(StringLookup.Get(-1379553846)))
             .SetMessageText(Localizer2.Get(StringLookup.Get(-1379554081)));
         alert.ShowDialogBox();
         if (alert.GetResult() == 1)
@@ -364,7 +364,7 @@ public sealed partial class HostsEditorControl : UserControl
 
     private void OpenHostsClick(object sender, EventArgs e)
     {
-        SettingsDialog warning = new SettingsDialog().SetDialogKind(SettingsDialog.DialogKind.Warning)
+        SettingsDialog warning = new SettingsDialog().SetDialogKind(SettingsDialog.DialogKind.Question)
            .SetMessageText(Localizer2.Get(StringLookup.Get(-1379554125)))
           .SetPrimaryButtonText(Localizer2.Get(StringLookup.Get(-1379554131)))
           .SetSecondaryButtonText(Localizer2.Get(StringLookup.Get(-1379554169)))

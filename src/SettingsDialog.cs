@@ -121,8 +121,8 @@ public sealed partial class SettingsDialog : Form
 	{
 		// Only null falls back to the localized default, so an empty string gives a blank button.
 		thirdButton.ButtonText = ((thirdButtonText == null) ? Localizer2.Get("Cancel") : thirdButtonText);
-		secondaryButton.ButtonText = ((secondaryButtonText == null) ? Localizer2.Get("Apply") : secondaryButtonText);
-		primaryButton.ButtonText = ((primaryButtonText == null) ? Localizer2.Get("Not Apply") : primaryButtonText);
+		secondaryButton.ButtonText = ((secondaryButtonText == null) ? Localizer2.Get("Not Apply") : secondaryButtonText);
+		primaryButton.ButtonText = ((primaryButtonText == null) ? Localizer2.Get("Apply") : primaryButtonText);
 		Text = title;
 		titleLabel.Text = title;
 		messageLabel.Text = message;
