@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net;
 using System.Threading;
 using HostsClean;
@@ -39,7 +40,7 @@ public sealed class UpdateChecker
             wc.Headers.Add("user-agent", Program.UserAgent);
             try
             {
-                var targetUrl = "https://api.github.com/repos/AdguardTeam/HostlistsRegistry/releases";
+                var targetUrl = ConfigurationManager.AppSettings["ReleasesUrl"];
                 var json = wc.DownloadString(targetUrl);
                 // The first entry of the releases array is taken as the latest.
                 var jObject = JObject.Parse(JArray.Parse(json)[0].ToString());
@@ -49,7 +50,7 @@ public sealed class UpdateChecker
             {
                 // On a network failure, the current version with empty texts is stored, so a
                 // result is still recorded.
-                latestVersion = new VersionInfo(Program.CurrentVersion, string.Empty, string.Empty);
+                latestVersion = new VersionInfo(Program.setup, string.Empty, string.Empty);
                 Logger.Error("can't communicate with the server try again later :( ", ex);
 
                 if (ex.Status == WebExceptionStatus.ProtocolError)

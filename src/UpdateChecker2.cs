@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -15,6 +16,8 @@ public sealed class UpdateChecker2 {
     /// </summary>
     public UpdateChecker2() {
     }
+    //在线下载目录的地址，取自设置 UpdateSite。
+    private static readonly string updateSite = ConfigurationManager.AppSettings["UpdateSite"];
     //从在线下载目录获取的客户端最新版本信息。
     private string OnlineVersionLocalFile;
     //存储本地文件校验值的字符串变量。
@@ -27,7 +30,7 @@ public sealed class UpdateChecker2 {
     {
         WebClient versionClient = new WebClient();
         //存储最新客户端版本信息的字符串变量。整体形式例如：1.0.0.2
-        String weekestVersion = versionClient.DownloadString("http://updates.example/temp/latestVersion.txt");
+        String weekestVersion = versionClient.DownloadString(updateSite + "temp/latestVersion.txt");
         Logger.Write("latestVersion=" + weekestVersion);
 
         if (File.Exists("HostsClean.exe"))
@@ -61,10 +64,10 @@ public sealed class UpdateChecker2 {
                     Directory.Delete(Directory.GetCurrentDirectory() + @"\localization", true);
                 Logger.Write("开始下载1。");
                 //获取客户端在线下载目录下存储的客户端最新版本信息。
-                OnlineVersionLocalFile = versionClient.DownloadString("http://updates.example/latestVersion.txt");
+                OnlineVersionLocalFile = versionClient.DownloadString(updateSite + "latestVersion.txt");
                 Logger.Write("开始下载。");
                 //下载客户端压缩包。
-                versionClient.DownloadFileAsync(new Uri("http://updates.example/HostsClean-2.0.0.0.zip"), "HostsClean-2.0.0.0.zip");
+                versionClient.DownloadFileAsync(new Uri(updateSite + "HostsClean-2.0.0.0.zip"), "HostsClean-2.0.0.0.zip");
                 Logger.Write("开始下载2。");
                 //分配客户端压缩包的下载完成后的触发事件。
                 versionClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Client_DownloadFileCompleted);
@@ -83,9 +86,9 @@ public sealed class UpdateChecker2 {
             }
 
             Logger.Write("开始下载1。");
-            OnlineVersionLocalFile = versionClient.DownloadString("http://updates.example/latestVersion.txt");
+            OnlineVersionLocalFile = versionClient.DownloadString(updateSite + "latestVersion.txt");
             Logger.Write("开始下载。");
-            versionClient.DownloadFileAsync(new Uri("http://updates.example/HostsClean-2.0.0.0.zip"), "HostsClean-2.0.0.0.zip");
+            versionClient.DownloadFileAsync(new Uri(updateSite + "HostsClean-2.0.0.0.zip"), "HostsClean-2.0.0.0.zip");
             Logger.Write("开始下载2。");
             versionClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Client_DownloadFileCompleted);
         }

@@ -97,7 +97,7 @@ public sealed class UpdateDialog : Form
         // - 112 = 111.
         L1.Location = new Point(this.Width / 2 - L1.Width, L1.Location.Y);
         L1.Text = Localizer2.GetFormat("CurrentVer", new object[] {
-            Program.CurrentVersion.ToString(),
+            Program.setup.ToString(),
         });
         L3.Location = new Point(this.Width / 2 - L3.Width, L3.Location.Y);
         newVersion = versionInfo.newVersion;
@@ -116,7 +116,7 @@ public sealed class UpdateDialog : Form
         bunifuCustomTextbox1.Text = text[System.Globalization.CultureInfo.CurrentCulture.ToString().Equals("ja") ? 0 : 1];
         bunifuThinButton21.ButtonText = Localizer2.Get("Skip");
         bunifuThinButton22.ButtonText = Localizer2.Get("Update");
-        bunifuThinButton23.ButtonText = Localizer2.Get("Downloads");
+        bunifuThinButton23.ButtonText = Localizer2.Get("Skip this version");
     }
     private void bunifuImageButton1_Click(object sender, EventArgs e)
     {
