@@ -25,4 +25,4 @@ server=$!
 trap 'kill $server 2>/dev/null || true' EXIT
 until python3 -c "import urllib.request; urllib.request.urlopen('http://127.0.0.1:$port/releases.json')" 2>/dev/null; do sleep 0.2; done
 
-MONO_IOMAP=all XDG_CONFIG_HOME="$run/appdata" mono HostsClean_New.exe
+MONO_IOMAP=all XDG_CONFIG_HOME="$run/appdata" ALSA_CONFIG_PATH="$top/stubs/asound.conf" mono HostsClean_New.exe

@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using Xunit;
@@ -33,6 +32,7 @@ public static class Sandbox
     {
         Directory.CreateDirectory(System);
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "appdata"));
+        Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/asound.conf")));
         Environment.CurrentDirectory = System;
         Site = new FileServer("http://127.0.0.1:18432/");
         Site.Files["temp/latestVersion.txt"] = Encoding.ASCII.GetBytes("2.0.0.0");
@@ -151,7 +151,7 @@ public static class Ui
                 done.Set();
             }
         });
-        done.Wait();
+        Assert.True(done.Wait(TimeSpan.FromMinutes(1)), "the forms did not finish");
         if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
     }
 
@@ -239,7 +239,7 @@ public sealed class FileServer : IDisposable
     {
         listener.Prefixes.Add(prefix);
         listener.Start();
-        Task.Run(() =>
+        new Thread(() =>
         {
             while (listener.IsListening)
             {
@@ -251,7 +251,7 @@ public sealed class FileServer : IDisposable
                 if (body != null) context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
             }
-        });
+        }) { IsBackground = true }.Start();
     }
 
     public void Dispose()

@@ -1,0 +1,142 @@
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Bunifu.Framework.UI;
+using Bunifu.UI.WinForms.BunifuButton;
+using Ionic.Zip;
+using Xunit;
+
+public class UpdateTests
+{
+    public UpdateTests()
+    {
+        var settings = Sandbox.Reset();
+        settings.autoUpdate = true;
+        settings.Save();
+    }
+
+
+    private static HostsClean.VersionInfo Check()
+    {
+        UpdateChecker.StartUpdateCheck();
+        Sandbox.WaitFor(() => UpdateChecker.GetLatestVersion() != null);
+        return UpdateChecker.GetLatestVersion();
+    }
+
+    private static bool Offered()
+    {
+        bool offered = false;
+        Ui.Run(() =>
+        {
+            Ui.OnShown<UpdateDialog>(dialog => { offered = true; dialog.Close(); });
+            Ui.Start();
+        });
+        return offered;
+    }
+
+    [Fact]
+    public void ANewerReleaseIsOfferedUntilItIsSkipped()
+    {
+        Sandbox.StartReleases("v2.0.0");
+        Check();
+        string[] shown = null;
+        Ui.Run(() =>
+        {
+            Ui.OnShown<UpdateDialog>(dialog =>
+            {
+                shown = new[] { Ui.Get<Label>(dialog, "L1").Text, Ui.Get<Label>(dialog, "L3").Text, Ui.Get<TextBox>(dialog, "bunifuCustomTextbox1").Text };
+                Ui.Click(Ui.Get<BunifuButton>(dialog, "bunifuThinButton23"));
+            });
+            Ui.Start();
+        });
+        Assert.Equal(new[] { "Current version: 1.0", "New version: v2.0.0", "Notes of v2.0.0" }, shown);
+        Assert.Equal("v2.0.0", Sandbox.Stored().SkipVersions);
+        Assert.False(Offered());
+
+        Sandbox.StartReleases("v2.1");
+        typeof(UpdateChecker).GetField("latestVersion", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        Check();
+        Assert.True(Offered());
+    }
+
+    [Fact]
+    public void UpdateStartsUpdateExeWithTheQuotedVersionOrSaysItIsMissing()
+    {
+        Sandbox.StartReleases("v2.0 beta");
+        Check();
+        string missing = null;
+        Ui.Run(() =>
+        {
+            var dialog = new UpdateDialog();
+            dialog.Show();
+            Ui.OnShown<SettingsDialog>(notFound =>
+            {
+                missing = notFound.Text;
+                Ui.Click(Ui.Get<BunifuButton>(notFound, "thirdButton"));
+            });
+            Ui.Click(Ui.Get<BunifuButton>(dialog, "bunifuThinButton22"));
+            Assert.True(dialog.IsDisposed);
+        });
+        Assert.Equal("Not Found", missing);
+
+        File.WriteAllText("Update.exe", "#!/bin/sh\necho \"$#:$1\" > update-args.txt\n");
+        Process.Start("chmod", "+x Update.exe").WaitForExit();
+        Ui.Run(() =>
+        {
+            var dialog = new UpdateDialog();
+            dialog.Show();
+            Ui.Click(Ui.Get<BunifuButton>(dialog, "bunifuThinButton22"));
+            Assert.True(dialog.IsDisposed);
+            dialog = new UpdateDialog();
+            dialog.Show();
+            Ui.Click(Ui.Get<BunifuImageButton>(dialog, "BUNIFUIMAGEBUTTON1"));
+            Assert.True(dialog.IsDisposed);
+        });
+        Sandbox.WaitFor(() => File.Exists("update-args.txt") && File.ReadAllText("update-args.txt").Length > 0);
+        Assert.Equal("1:v2.0 beta\n", File.ReadAllText("update-args.txt"));
+    }
+
+    [Fact]
+    public void AnUnreachableReleaseServerRecordsTheCurrentVersion()
+    {
+        Sandbox.StopReleases();
+        HostsClean.VersionInfo latest = Check();
+        Assert.Equal(0, latest.version.CompareTo(Program.setup));
+        Assert.Equal(string.Empty, latest.newVersion);
+        Assert.False(Offered());
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void TheClientPackageIsUnpackedOnlyWhenItsChecksumMatches(bool matches)
+    {
+        var package = new MemoryStream();
+        using (var zip = new ZipFile())
+        {
+            zip.AddEntry("client.example", "new client");
+            zip.Save(package);
+        }
+        byte[] bytes = package.ToArray();
+        Sandbox.Site.Files["HostsClean-2.0.0.0.zip"] = bytes;
+        Sandbox.Site.Files["latestVersion.txt"] = Encoding.ASCII.GetBytes(string.Concat(SHA256.Create().ComputeHash(bytes).Select(b => b.ToString("x2"))));
+        // The client checks the file that this hidden name gives, beside the working folder.
+        string checkedFile = Directory.GetCurrentDirectory() + "-1379559550";
+        if (matches) File.WriteAllBytes(checkedFile, bytes);
+        int before = Regex.Matches(Sandbox.Log(), "解压6。").Count;
+        try
+        {
+            new UpdateChecker2().CheckForUpdates();
+            Sandbox.WaitFor(() => Regex.Matches(Sandbox.Log(), "解压6。").Count > before && !File.Exists("HostsClean-2.0.0.0.zip"));
+        }
+        finally
+        {
+            File.Delete(checkedFile);
+        }
+        Assert.Equal(matches, File.Exists("client.example"));
+    }
+}
