@@ -8,7 +8,7 @@ namespace HostsClean
     /// <summary>
     /// A version number read from the digits of a text such as "HostsClean_New_1.0" or "v2.1.3".
     /// </summary>
-    public sealed class Versions : IComparable<Versions>
+    public sealed class Versions
     {
         private readonly int[] parts;
 

@@ -83,23 +83,25 @@ public class CoreTests
     }
 
     [Fact]
-    public void LogLinesReachTheFileAndTheConsole()
+    public void TheStartIsLoggedToTheFileAndTheConsole()
     {
         var console = new StringWriter();
         TextWriter original = Console.Out;
         Console.SetOut(console);
         try
         {
-            Logger.Write("probe " + GetHashCode());
+            RunProgram("en-US", dialog => dialog.Close());
             Logger.Error("failed " + GetHashCode(), new InvalidOperationException());
         }
         finally
         {
             Console.SetOut(original);
         }
-        Assert.Contains("--[Write]probe " + GetHashCode() + "|", Sandbox.Log());
-        Assert.Contains("--[Error]failed " + GetHashCode() + "|", Sandbox.Log());
-        Assert.Contains("--[Write]probe " + GetHashCode() + Environment.NewLine, console.ToString());
+        foreach (string line in new[] { "--[Write]程序开始", "--[Write]语言：英语文件。", "--[Write]初始化完成！", "--[Error]failed " + GetHashCode() })
+        {
+            Assert.Contains(line + "|", Sandbox.Log());
+            Assert.Contains(line + Environment.NewLine, console.ToString());
+        }
     }
 
     [Fact]
