@@ -4,7 +4,6 @@ using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
-using Bunifu.Framework.UI;
 using Bunifu.UI.WinForms.BunifuButton;
 using HostsClean;
 using Xunit;

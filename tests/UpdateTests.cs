@@ -19,7 +19,6 @@ public class UpdateTests
         settings.Save();
     }
 
-
     private static HostsClean.VersionInfo Check()
     {
         UpdateChecker.StartUpdateCheck();
