@@ -66,11 +66,11 @@ public sealed class UpdateChecker2 {
                 //获取客户端在线下载目录下存储的客户端最新版本信息。
                 OnlineVersionLocalFile = versionClient.DownloadString(updateSite + "latestVersion.txt");
                 Logger.Write("开始下载。");
+                //分配客户端压缩包的下载完成后的触发事件。
+                versionClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Client_DownloadFileCompleted);
                 //下载客户端压缩包。
                 versionClient.DownloadFileAsync(new Uri(updateSite + "HostsClean-2.0.0.0.zip"), "HostsClean-2.0.0.0.zip");
                 Logger.Write("开始下载2。");
-                //分配客户端压缩包的下载完成后的触发事件。
-                versionClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Client_DownloadFileCompleted);
             }
         }
         else
@@ -88,9 +88,9 @@ public sealed class UpdateChecker2 {
             Logger.Write("开始下载1。");
             OnlineVersionLocalFile = versionClient.DownloadString(updateSite + "latestVersion.txt");
             Logger.Write("开始下载。");
+            versionClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Client_DownloadFileCompleted);
             versionClient.DownloadFileAsync(new Uri(updateSite + "HostsClean-2.0.0.0.zip"), "HostsClean-2.0.0.0.zip");
             Logger.Write("开始下载2。");
-            versionClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Client_DownloadFileCompleted);
         }
 
     }
