@@ -8,11 +8,16 @@ using Bunifu.UI.WinForms.BunifuButton;
 using HostsClean;
 using Xunit;
 
-public class CoreTests
+public class CoreTests : IDisposable
 {
     public CoreTests()
     {
         Sandbox.Reset();
+    }
+
+    public void Dispose()
+    {
+        Sandbox.WaitForUpdateChecks();
     }
 
     private static void RunProgram(string culture, Action<SettingsDialog> onWarning)

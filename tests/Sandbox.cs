@@ -8,6 +8,7 @@ using System.Net;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
@@ -90,6 +91,41 @@ public static class Sandbox
         var settings = new Settings { warning = false, autoUpdate = false };
         settings.Save();
         return settings;
+    }
+
+    /// <summary>
+    /// Waits until every update check started so far (each logs "Execute Thread >
+    /// HostsCleanUpdateVersion") has ended: its version check has asked the releases server or
+    /// failed to reach it, its package download has ended ("解压6。") and its package is deleted,
+    /// and no thread of the checks (named HostsCleanUpdat..., as Linux shortens the names) is left.
+    /// </summary>
+    public static void WaitForUpdateChecks()
+    {
+        WaitFor(() =>
+        {
+            string log = File.Exists(Data + "Backups/Backups.md5") ? Log() : string.Empty;
+            Func<string, int> count = text => Regex.Matches(log, Regex.Escape(text)).Count;
+            int started = count("Execute Thread > HostsCleanUpdateVersion"), asked;
+            FileServer.Asked.TryGetValue("releases", out asked);
+            return asked + count("can't communicate with the server") == started && count("解压6。") == started
+                && !File.Exists(Path.Combine(System, "HostsClean-2.0.0.0.zip")) && !UpdateThreadsRunning();
+        });
+    }
+
+    private static bool UpdateThreadsRunning()
+    {
+        foreach (string task in Directory.GetDirectories("/proc/self/task"))
+        {
+            try
+            {
+                if (File.ReadAllText(task + "/comm").StartsWith("HostsCleanUpdat")) return true;
+            }
+            catch (IOException)
+            {
+                // The thread ended meanwhile.
+            }
+        }
+        return false;
     }
 
     public static Settings Stored()
@@ -228,10 +264,11 @@ public static class Ui
 }
 
 /// <summary>
-/// Serves fixed bytes by path on 127.0.0.1.
+/// Serves fixed bytes by path on 127.0.0.1, counting the requests of each path over all servers.
 /// </summary>
 public sealed class FileServer : IDisposable
 {
+    public static readonly ConcurrentDictionary<string, int> Asked = new ConcurrentDictionary<string, int>();
     private readonly HttpListener listener = new HttpListener();
     public readonly ConcurrentDictionary<string, byte[]> Files = new ConcurrentDictionary<string, byte[]>();
 
@@ -247,7 +284,9 @@ public sealed class FileServer : IDisposable
                 try { context = listener.GetContext(); }
                 catch (Exception) { return; }
                 byte[] body;
-                context.Response.StatusCode = Files.TryGetValue(context.Request.Url.AbsolutePath.TrimStart('/'), out body) ? 200 : 404;
+                string path = context.Request.Url.AbsolutePath.TrimStart('/');
+                Asked.AddOrUpdate(path, 1, (key, asked) => asked + 1);
+                context.Response.StatusCode = Files.TryGetValue(path, out body) ? 200 : 404;
                 if (body != null) context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
             }

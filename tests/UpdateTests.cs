@@ -1,22 +1,27 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Bunifu.Framework.UI;
 using Bunifu.UI.WinForms.BunifuButton;
 using Ionic.Zip;
 using Xunit;
 
-public class UpdateTests
+public class UpdateTests : IDisposable
 {
     public UpdateTests()
     {
         var settings = Sandbox.Reset();
         settings.autoUpdate = true;
         settings.Save();
+    }
+
+    public void Dispose()
+    {
+        Sandbox.WaitForUpdateChecks();
     }
 
     private static HostsClean.VersionInfo Check()
@@ -126,11 +131,10 @@ public class UpdateTests
         // The client checks the file that this hidden name gives, beside the working folder.
         string checkedFile = Directory.GetCurrentDirectory() + "-1379559550";
         if (matches) File.WriteAllBytes(checkedFile, bytes);
-        int before = Regex.Matches(Sandbox.Log(), "解压6。").Count;
         try
         {
-            new UpdateChecker2().CheckForUpdates();
-            Sandbox.WaitFor(() => Regex.Matches(Sandbox.Log(), "解压6。").Count > before && !File.Exists("HostsClean-2.0.0.0.zip"));
+            UpdateChecker.StartUpdateCheck();
+            Sandbox.WaitForUpdateChecks();
         }
         finally
         {
