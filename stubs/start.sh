@@ -12,9 +12,13 @@ cd "$run"
 sed -i -e "s#key=\"ReleasesUrl\" value=\"[^\"]*\"#key=\"ReleasesUrl\" value=\"http://127.0.0.1:$port/releases.json\"#" \
        -e "s#key=\"UpdateSite\" value=\"[^\"]*\"#key=\"UpdateSite\" value=\"http://127.0.0.1:$port/\"#" HostsClean_New.exe.config
 # The code's paths with backslashes name files of that name on Linux (or folders, where Mono maps
-# them), so both forms are given.
-for hosts in ./-1379551948 drivers/etc/hosts 'drivers\etc\hosts' SafeHosts/hosts 'SafeHosts\hosts'; do
-    [ -e "$hosts" ] || { mkdir -p "$(dirname "$hosts")"; cp "$top/stubs/hosts.sample" "$hosts"; }
+# them), so both forms are given. The code's three names of the hosts file name one file on
+# Windows: here they are hard links of one copy. SafeHosts holds the separate safe copy.
+mkdir -p drivers/etc SafeHosts
+[ -e ./-1379551948 ] || cp "$top/stubs/hosts.sample" ./-1379551948
+for hosts in drivers/etc/hosts 'drivers\etc\hosts'; do ln -f ./-1379551948 "$hosts"; done
+for hosts in SafeHosts/hosts 'SafeHosts\hosts'; do
+    [ -e "$hosts" ] || cp "$top/stubs/hosts.sample" "$hosts"
 done
 
 rm -rf server && cp -r "$top/stubs/update-server" server

@@ -160,23 +160,29 @@ public class BackupTests
     [Fact]
     public void TheProtectionSwitchBacksUpAndRestoresTheHostsFile()
     {
+        const string written = "127.0.0.1 localhost\n10.0.0.5 intranet.example wiki.example\n";
         Ui.Run(() =>
         {
             MainForm2 main = Ui.Start();
+            Ui.Click(Ui.Get<Button>(main, "editorButton"));
+            var editor = Ui.Get<HostsEditorControl>(main, "hostsEditorControl");
+            Ui.Get<TextBox>(editor, "hostsTextBox").Text = written;
+            Ui.OnShown<SettingsDialog>(dialog => Ui.Click(Ui.Get<BunifuButton>(dialog, "primaryButton")));
+            Ui.Click(Ui.Get<BunifuButton>(editor, "writeButton"));
             var panel = Ui.Get<HostsPanel>(main, "hostsPanel");
             var protection = Ui.Get<BunifuToggleSwitch>(panel, "bunifuToggleSwitch1");
             Ui.Click(protection);
             var backup = new HostsBackup();
             Assert.True(backup.FileExist());
             backup.FileReader();
-            Assert.Equal(Sandbox.SampleHosts, AesHelper.Decrypt(backup.Text, "<backup-key>"));
+            Assert.Equal(written, AesHelper.Decrypt(backup.Text, "<backup-key>"));
             Assert.Equal("Backed up on " + backup.DateTime, Ui.Get<Label>(panel, "label18").Text);
-            Assert.NotEqual(Sandbox.SampleHosts, File.ReadAllText(Sandbox.HostsFile));
+            Assert.NotEqual(written, File.ReadAllText(Sandbox.HostsFile));
 
             Ui.Click(protection);
             Assert.False(protection.Value);
             Assert.False(new HostsBackup().FileExist());
-            Assert.Equal(Sandbox.SampleHosts, File.ReadAllText(Sandbox.HostsFile));
+            Assert.Equal(written, File.ReadAllText(Sandbox.HostsFile));
         });
     }
 }

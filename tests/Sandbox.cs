@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -64,8 +65,9 @@ public static class Sandbox
     }
 
     /// <summary>
-    /// Empties the data folder (but for the open log), writes the sample hosts file at each path the
-    /// code reads and saves settings with the warning and the update check off.
+    /// Empties the data folder (but for the open log), writes the sample hosts file (one file under
+    /// each name the code opens it by) and the safe copy, and saves settings with the warning and the
+    /// update check off.
     /// </summary>
     public static Settings Reset()
     {
@@ -80,7 +82,12 @@ public static class Sandbox
                 File.Delete(file);
         foreach (string file in Directory.GetFiles(System)) { File.SetAttributes(file, FileAttributes.Normal); File.Delete(file); }
         foreach (string dir in Directory.GetDirectories(System)) Directory.Delete(dir, true);
-        foreach (string path in new[] { "-1379551948", "drivers/etc/hosts", "drivers\\etc\\hosts", "SafeHosts/hosts", "SafeHosts\\hosts" })
+        // The code's three names of the hosts file name one file on Windows: here, hard links of one copy.
+        File.WriteAllText(HostsFile, SampleHosts);
+        Directory.CreateDirectory(Path.Combine(System, "drivers/etc"));
+        Assert.Equal(0, link(HostsFile, Path.Combine(System, "drivers/etc/hosts")));
+        Assert.Equal(0, link(HostsFile, Path.Combine(System, "drivers\\etc\\hosts")));
+        foreach (string path in new[] { "SafeHosts/hosts", "SafeHosts\\hosts" })
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(System, path)));
             File.WriteAllText(Path.Combine(System, path), SampleHosts);
@@ -92,6 +99,9 @@ public static class Sandbox
         settings.Save();
         return settings;
     }
+
+    [DllImport("libc")]
+    private static extern int link(string existing, string name);
 
     /// <summary>
     /// Waits until every update check started so far (each logs "Execute Thread >
