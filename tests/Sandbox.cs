@@ -34,6 +34,8 @@ public static class Sandbox
     {
         Directory.CreateDirectory(System);
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "appdata"));
+        // Mono's file dialogs open on the desktop folder and stop at a message box where it is missing.
+        Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Root);
         Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/asound.conf")));
         Environment.CurrentDirectory = System;
         Site = new FileServer("http://127.0.0.1:18432/");
