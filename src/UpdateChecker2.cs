@@ -55,13 +55,6 @@ public sealed class UpdateChecker2 {
                 }
 
 
-                //删除主客户端本机可执行文件。
-                File.Delete("HostsClean.exe");
-
-                //如果客户端本机安装目录下的localization子目录存在，则删除。
-                if (Directory.Exists(Directory.GetCurrentDirectory() + @"\localization"))
-                    //删除该文件夹及该文件夹下的所有文件
-                    Directory.Delete(Directory.GetCurrentDirectory() + @"\localization", true);
                 Logger.Write("开始下载1。");
                 //获取客户端在线下载目录下存储的客户端最新版本信息。
                 OnlineVersionLocalFile = versionClient.DownloadString(updateSite + "latestVersion.txt");
@@ -107,6 +100,17 @@ public sealed class UpdateChecker2 {
         if (SetupHelper.EqualsIgnoreCase(latestVersion, OnlineVersionLocalFile))
         {
             Logger.Write("解压4。");
+            //旧客户端只在压缩包通过校验后才删除，下载或校验失败时保留原有安装。
+            if (File.Exists("HostsClean.exe"))
+            {
+                //删除主客户端本机可执行文件。
+                File.Delete("HostsClean.exe");
+
+                //如果客户端本机安装目录下的localization子目录存在，则删除。
+                if (Directory.Exists(Directory.GetCurrentDirectory() + @"\localization"))
+                    //删除该文件夹及该文件夹下的所有文件
+                    Directory.Delete(Directory.GetCurrentDirectory() + @"\localization", true);
+            }
             using (ZipFile installZip = ZipFile.Read("HostsClean-2.0.0.0.zip"))
             {
                 foreach (ZipEntry entry in installZip)

@@ -115,10 +115,14 @@ public class UpdateTests : IDisposable
     }
 
     [Theory]
-    [InlineData(true)]
-    [InlineData(false)]
-    public void TheClientPackageIsUnpackedOnlyWhenItsChecksumMatches(bool matches)
+    [InlineData(true, false)]
+    [InlineData(false, false)]
+    [InlineData(true, true)]
+    [InlineData(false, true)]
+    public void TheClientPackageIsUnpackedOnlyWhenItsChecksumMatches(bool matches, bool installed)
     {
+        // An installed client of version 1.0.0.0, older than the site's 2.0.0.0, is replaced only by a package that passes the check.
+        if (installed) File.Copy(typeof(Program).Assembly.Location, "HostsClean.exe");
         var package = new MemoryStream();
         using (var zip = new ZipFile())
         {
@@ -141,5 +145,6 @@ public class UpdateTests : IDisposable
             File.Delete(checkedFile);
         }
         Assert.Equal(matches, File.Exists("client.example"));
+        Assert.Equal(installed && !matches, File.Exists("HostsClean.exe"));
     }
 }
