@@ -433,9 +433,9 @@ public sealed class BackupPanel : UserControl
                 File.GetAttributes(HostsPath) | FileAttributes.Hidden);
         }
 
-        // The hash of hosts.md5 in hostsDirectory and the timestamp are stored encrypted with key,
+        // The hash of the hosts file just written and the timestamp are stored encrypted with key,
         // and Save persists both together.
-        settings.MD5Hosts = AesHelper.Encrypt(SetupHelper.ComputeFileHash(hostsDirectory + "hosts.md5"), key);
+        settings.MD5Hosts = AesHelper.Encrypt(SetupHelper.ComputeFileHash(HostsPath), key);
         // ToString() uses the current culture, so the stored date format depends on the machine.
         settings.MD5HostsDate = AesHelper.Encrypt(DateTime.Now.ToString(), key);
         settings.Save();

@@ -81,7 +81,7 @@ public class BackupTests
             Assert.Equal("Backup Created: " + store.Backups()[1].DateTime, Ui.Get<Label>(panel, "infoLabelThree").Text);
             Ui.Click(Ui.Get<BunifuButton>(panel, "BackupView"));
             Assert.Equal("0.0.0.0 second.example\n", File.ReadAllText(Sandbox.HostsFile));
-            Assert.NotNull(Sandbox.Stored().MD5Hosts);
+            Assert.Equal(SetupHelper.ComputeFileHash(Sandbox.HostsFile), AesHelper.Decrypt(Sandbox.Stored().MD5Hosts, Ui.Get<string>(panel, "key")));
             Assert.NotNull(Sandbox.Stored().MD5HostsDate);
 
             Ui.Click(Ui.Get<BunifuButton>(panel, "BackupApply"));
