@@ -228,15 +228,23 @@ public sealed class BackupPanel : UserControl
     /// </summary>
     /// <param name="zipLocation">Zip location path.</param>
     /// <param name="chosenFile">"Selected back."</param>
-    /// <returns>Returns a MemoryStream contaning the contents of the file.</returns>
+    /// <returns>Returns a MemoryStream contaning the contents of the file, empty when the file is
+    /// no archive of that password or lacks the entry.</returns>
     private MemoryStream OpenRawContent(string zipLocation, string chosenFile)
     {
         // The caller owns the returned stream and must dispose it.
         var memoryStream = new MemoryStream();
-        using (var zip = ZipFile.Read(zipLocation))
+        try
         {
-            zip.Password = ArchivePassword;
-            zip[chosenFile].Extract(memoryStream);
+            using (var zip = ZipFile.Read(zipLocation))
+            {
+                zip.Password = ArchivePassword;
+                zip[chosenFile]?.Extract(memoryStream);
+            }
+        }
+        catch (ZipException)
+        {
+            // Left empty: the caller's decryption then yields no text, and nothing is imported.
         }
 
         // Extract leaves the position at the end. Rewinding lets the caller read from the first

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Bunifu.ToggleSwitch;
 using Bunifu.UI.WinForms;
@@ -130,29 +129,26 @@ public class BackupTests
     }
 
     [Theory]
-    [InlineData("another password", BackupPanel.BackupKey)]
-    [InlineData("ARCHIVE_PASSWORD_PLACEHOLDER", "another key")]
-    public void AnArchiveOfAnotherPasswordOrKeyIsNotImported(string password, string key)
+    [InlineData("another password", BackupPanel.BackupKey, "hosts.backup")]
+    [InlineData("ARCHIVE_PASSWORD_PLACEHOLDER", "another key", "hosts.backup")]
+    [InlineData("ARCHIVE_PASSWORD_PLACEHOLDER", BackupPanel.BackupKey, "other.backup")]
+    [InlineData(null, null, null)]
+    public void AForeignArchiveOrAnotherFileIsNotImported(string password, string key, string entry)
     {
         string archive = Path.Combine(Sandbox.Root, "foreign.hostsclean");
-        using (var zip = new ZipFile())
-        {
-            zip.Password = password;
-            zip.AddEntry("hosts.backup", AesHelper.Encrypt("0.0.0.0 foreign.example", key));
-            zip.Save(archive);
-        }
+        File.WriteAllText(archive, "0.0.0.0 not.an.archive\n");
+        if (entry != null)
+            using (var zip = new ZipFile())
+            {
+                zip.Password = password;
+                zip.AddEntry(entry, AesHelper.Encrypt("0.0.0.0 foreign.example", key));
+                zip.Save(archive);
+            }
         Ui.Run(() =>
         {
             var panel = new BackupPanel();
             Ui.ChooseFile(archive);
-            try
-            {
-                typeof(BackupPanel).GetMethod("NewRestore_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { null, null });
-            }
-            catch (TargetInvocationException e)
-            {
-                Assert.IsType<BadPasswordException>(e.InnerException);
-            }
+            Ui.Click(Ui.Get<BunifuButton>(panel, "NewRestore"));
         });
         Assert.Empty(store.Backups());
     }
