@@ -52,6 +52,8 @@ public sealed class FileLogger : LogBase
     /// <param name="message"></param>
     protected override void WriteLine(string message)
     {
+        // Without a log file (it could not be opened) nothing is written here.
+        if (logStream == null) return;
         // "|" ends every message: "a" then "b" gives "a|b|".
         var bytes = Encoding.UTF8.GetBytes(message + "|");
         logStream.Write(bytes, 0, bytes.Length);

@@ -106,6 +106,20 @@ public class CoreTests : IDisposable
             Assert.Contains(line + "|", Sandbox.Log());
             Assert.Contains(line + Environment.NewLine, console.ToString());
         }
+
+        // A log file that cannot be opened (here a folder stands at its path) takes the lines without an error.
+        string appData = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Sandbox.Root, "unwritable"));
+        try
+        {
+            Directory.CreateDirectory(Program.GetDataDirectory() + "Backups/Backups.md5");
+            LogTarget unopened = new FileLogger();
+            unopened.Log(LogSource.Write, "not in a file");
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appData);
+        }
     }
 
     [Fact]
