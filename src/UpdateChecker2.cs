@@ -38,9 +38,9 @@ public sealed class UpdateChecker2 {
             //存储主客户端本机可执行文件的FileVersionInfo对象。
             FileVersionInfo exeFileVersionInfo = FileVersionInfo.GetVersionInfo("HostsClean.exe");
             Logger.Write("app.FileVersion=" + exeFileVersionInfo.FileVersion + "\t" + "latestVersion=" + weekestVersion);
-            Logger.Write("app.FileVersion.CompareTo(latestVersion)=" + exeFileVersionInfo.FileVersion.CompareTo(weekestVersion));
+            Logger.Write("app.FileVersion.CompareTo(latestVersion)=" + new HostsClean.Versions(exeFileVersionInfo.FileVersion).CompareTo(new HostsClean.Versions(weekestVersion)));
 
-            if (exeFileVersionInfo.FileVersion.CompareTo(weekestVersion) == -1)
+            if (new HostsClean.Versions(exeFileVersionInfo.FileVersion).CompareTo(new HostsClean.Versions(weekestVersion)) == -1)
             {
                 int i = 0;
                 //检测客户端相关进程，未关闭则杀死相关进程。

@@ -114,6 +114,17 @@ public class UpdateTests : IDisposable
         Assert.False(Offered());
     }
 
+    [Fact]
+    public void AClientNewerThanTheSiteVersionIsNotUpdated()
+    {
+        // A client of version 13.0.3.27908 is newer than the site's 2.0.0.0, though it sorts before it as text.
+        File.Copy(typeof(Newtonsoft.Json.JsonConvert).Assembly.Location, "HostsClean.exe");
+        int asked = FileServer.Asked.GetOrAdd("latestVersion.txt", 0);
+        new UpdateChecker2().CheckForUpdates();
+        Assert.Equal(asked, FileServer.Asked.GetOrAdd("latestVersion.txt", 0));
+        Assert.True(File.Exists("HostsClean.exe"));
+    }
+
     [Theory]
     [InlineData(true, false)]
     [InlineData(false, false)]
