@@ -16,7 +16,7 @@ public sealed class MessageFormatter : IFormatter
     /// <summary>
     /// Stores the collection of available format enable control characters set.
     /// </summary>
-    private static readonly HashSet<char> enableCharSet = new HashSet<char>("+-. 0,123456789");
+    private static readonly HashSet<char> enableCharSet = new HashSet<char>("+-. ,");
     /// <summary>
     /// Stores a key-value pair of formatting string collection, and format output module instance collection.
     /// </summary>
@@ -51,7 +51,7 @@ public sealed class MessageFormatter : IFormatter
     }
     private object ParseFormatModule(ref int srcOffset, char typeModule, string terminatorSet)
     {
-        string typeName = ParseFormatHashTag(ref srcOffset, typeModule, "(");
+        string typeName = ParseFormatHashTag(ref srcOffset, typeModule, "(" + terminatorSet);
 
         MethodInvoker fmtModule = formatHashtable[typeName] as MethodInvoker;
         if (fmtModule == null)

@@ -125,9 +125,15 @@ public class CoreTests : IDisposable
     [Fact]
     public void MessageFormatterCallsItsModules()
     {
-        var modules = new Hashtable { { "upper", new MethodInvoker(args => ((string)args[0]).ToUpperInvariant()) } };
+        var modules = new Hashtable
+        {
+            { "upper", new MethodInvoker(args => ((string)args[0]).ToUpperInvariant()) },
+            { "twice", new MethodInvoker(args => 2 * (int)args[0]) },
+            { "none", new MethodInvoker(args => args == null ? "no options" : "options") },
+        };
         IFormatter formatter = new MessageFormatter(modules);
         Assert.Equal("100% hosts WORLD and ABC", formatter.Format("100%% hosts %upper(%0)% and %upper(\"abc\")%", "world"));
+        Assert.Equal("world, 24 and no options", formatter.Format("%0%, %twice(12)% and %none%", "world"));
         Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => formatter.Format("%lower(%0)%", "x"));
     }
 
