@@ -58,8 +58,8 @@ public sealed class HostsPanel : UserControl {
             label11.Text = Localizer2.GetFormat("MD5Date", new object[] {
                 AesHelper.Decrypt(ucSettings.MD5HostsDate.ToString(), secretKey) });
         } else {
-            label10.Text = Localizer2.GetFormat("MD5", new object[] { "TextUnknown" });
-            label11.Text = Localizer2.GetFormat("MD5Date", new object[] { "TextUnknown" });
+            label10.Text = Localizer2.GetFormat("MD5", new object[] { Localizer2.Get("TextUnknown") });
+            label11.Text = Localizer2.GetFormat("MD5Date", new object[] { Localizer2.Get("TextUnknown") });
         }
 
         // With no stored checksum the button offers to import settings. Once a checksum exists it
