@@ -118,10 +118,14 @@ public sealed class Localizer
                     }
                     else
                     {
-                        // On a member, the name is resolved on that member's current value, and
-                        // the key takes the form "Type-member.name".
+                        // On a member, the name is resolved on that member's current value and
+                        // skipped if absent, and the key takes the form "Type-member.name".
                         formObject = GetMemberValue(targetForm, mi);
                         mif = formObject.GetType().GetMember(aA.GetValue2(), MemberTypes.Field | MemberTypes.Property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault();
+                        if (mif == null)
+                        {
+                            continue;
+                        }
                         key = aA.GetFlag() || aA.GetValue() == null ? string.Format("{0}-{1}.{2}", formType.FullName, mi.Name, aA.GetValue2()) : aA.GetValue();
                     }
                 }
