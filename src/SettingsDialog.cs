@@ -142,6 +142,7 @@ public sealed partial class SettingsDialog : Form
 			questionPicture.Show();
 			SystemSounds.Exclamation.Play();
 			infoPicture.Hide();
+			errorPicture.Hide();
 			thirdButton.Hide();
 			dontShowCheckBox.Hide();
 			dontShowLabel.Hide();
