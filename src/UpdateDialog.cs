@@ -64,6 +64,7 @@ public sealed class UpdateDialog : Form
             this.LABEL1.ForeColor = Color.FromArgb(41, 39, 40);
             this.L1.ForeColor = Color.FromArgb(41, 39, 40);
             this.L3.ForeColor = Color.FromArgb(41, 39, 40);
+            this.L4.ForeColor = Color.FromArgb(41, 39, 40);
             this.bunifuCustomTextbox1.BackColor = System.Drawing.SystemColors.Control;
             this.bunifuCustomTextbox1.ForeColor = Color.FromArgb(41, 39, 40);
         }
