@@ -96,8 +96,8 @@ public sealed class UpdateChecker2 {
 
         Logger.Write("解压3。");
         Logger.Write("Output ParameterOutput\n本地最新客户端版本号：" + OnlineVersionLocalFile + "\n本地局部客户端获取的客户端版本号：" + latestVersion);
-        //如果本地校验值与在线获取的版本信息相同，则解压压缩包。
-        if (SetupHelper.EqualsIgnoreCase(latestVersion, OnlineVersionLocalFile))
+        //如果下载成功，且本地校验值与在线获取的版本信息相同，则解压压缩包。
+        if (e.Error == null && !e.Cancelled && SetupHelper.EqualsIgnoreCase(latestVersion, OnlineVersionLocalFile))
         {
             Logger.Write("解压4。");
             //旧客户端只在压缩包通过校验后才删除，下载或校验失败时保留原有安装。
