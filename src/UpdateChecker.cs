@@ -28,7 +28,15 @@ public sealed class UpdateChecker
     private static void UpdateData()
     {
         var checker = new UpdateChecker2();
-        checker.CheckForUpdates();
+        try
+        {
+            checker.CheckForUpdates();
+        }
+        catch (WebException ex)
+        {
+            // An unreachable update site ends this check, not the program.
+            Logger.Error("can't communicate with the update site", ex);
+        }
     }
     private static void CheckVersion()
     {

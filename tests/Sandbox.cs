@@ -108,8 +108,9 @@ public static class Sandbox
     /// <summary>
     /// Waits until every update check started so far (each logs "Execute Thread >
     /// HostsCleanUpdateVersion") has ended: its version check has asked the releases server or
-    /// failed to reach it, its package download has ended ("解压6。") and its package is deleted,
-    /// and no thread of the checks (named HostsCleanUpdat..., as Linux shortens the names) is left.
+    /// failed to reach it, its package download has ended ("解压6。") or it failed to reach the
+    /// update site, its package is deleted, and no thread of the checks (named HostsCleanUpdat...,
+    /// as Linux shortens the names) is left.
     /// </summary>
     public static void WaitForUpdateChecks()
     {
@@ -119,7 +120,8 @@ public static class Sandbox
             Func<string, int> count = text => Regex.Matches(log, Regex.Escape(text)).Count;
             int started = count("Execute Thread > HostsCleanUpdateVersion"), asked;
             FileServer.Asked.TryGetValue("releases", out asked);
-            return asked + count("can't communicate with the server") == started && count("解压6。") == started
+            return asked + count("can't communicate with the server") == started
+                && count("解压6。") + count("can't communicate with the update site") == started
                 && !File.Exists(Path.Combine(System, "HostsClean-2.0.0.0.zip")) && !UpdateThreadsRunning();
         });
     }

@@ -105,10 +105,21 @@ public class UpdateTests : IDisposable
     }
 
     [Fact]
-    public void AnUnreachableReleaseServerRecordsTheCurrentVersion()
+    public void UnreachableUpdateServersRecordTheCurrentVersion()
     {
         Sandbox.StopReleases();
-        HostsClean.VersionInfo latest = Check();
+        byte[] version;
+        Sandbox.Site.Files.TryRemove("temp/latestVersion.txt", out version);
+        HostsClean.VersionInfo latest;
+        try
+        {
+            latest = Check();
+            Sandbox.WaitForUpdateChecks();
+        }
+        finally
+        {
+            Sandbox.Site.Files["temp/latestVersion.txt"] = version;
+        }
         Assert.Equal(0, latest.version.CompareTo(Program.setup));
         Assert.Equal(string.Empty, latest.newVersion);
         Assert.False(Offered());
