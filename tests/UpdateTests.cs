@@ -52,8 +52,8 @@ public class UpdateTests : IDisposable
         {
             Ui.OnShown<UpdateDialog>(dialog =>
             {
-                shown = new[] { Ui.Get<Label>(dialog, "L1").Text, Ui.Get<Label>(dialog, "L3").Text, Ui.Get<TextBox>(dialog, "bunifuCustomTextbox1").Text };
-                Ui.Click(Ui.Get<BunifuButton>(dialog, "bunifuThinButton23"));
+                shown = new[] { Ui.Get<Label>(dialog, "currentVersionLabel").Text, Ui.Get<Label>(dialog, "newVersionLabel").Text, Ui.Get<TextBox>(dialog, "descriptionBox").Text };
+                Ui.Click(Ui.Get<BunifuButton>(dialog, "skipVersionButton"));
             });
             Ui.Start();
         });
@@ -82,7 +82,7 @@ public class UpdateTests : IDisposable
                 missing = notFound.Text;
                 Ui.Click(Ui.Get<BunifuButton>(notFound, "thirdButton"));
             });
-            Ui.Click(Ui.Get<BunifuButton>(dialog, "bunifuThinButton22"));
+            Ui.Click(Ui.Get<BunifuButton>(dialog, "updateButton"));
             Assert.True(dialog.IsDisposed);
         });
         Assert.Equal("Not Found", missing);
@@ -93,11 +93,11 @@ public class UpdateTests : IDisposable
         {
             var dialog = new UpdateDialog();
             dialog.Show();
-            Ui.Click(Ui.Get<BunifuButton>(dialog, "bunifuThinButton22"));
+            Ui.Click(Ui.Get<BunifuButton>(dialog, "updateButton"));
             Assert.True(dialog.IsDisposed);
             dialog = new UpdateDialog();
             dialog.Show();
-            Ui.Click(Ui.Get<BunifuImageButton>(dialog, "BUNIFUIMAGEBUTTON1"));
+            Ui.Click(Ui.Get<BunifuImageButton>(dialog, "closeButton"));
             Assert.True(dialog.IsDisposed);
         });
         Sandbox.WaitFor(() => File.Exists("update-args.txt") && File.ReadAllText("update-args.txt").Length > 0);
