@@ -22,9 +22,9 @@ public sealed class HostsPanel2 : UserControl
     /// <summary>
     /// Lists the entries of the hosts file, skipping blank lines and comments.
     /// </summary>
-    public void it()
+    public void RefreshEntries()
     {
-        ir();
+        ApplyTheme();
         addressColumn.Text = Localizer2.Get("Address");
         namesColumn.Text = Localizer2.Get("Names");
         entryList.Items.Clear();
@@ -40,7 +40,7 @@ public sealed class HostsPanel2 : UserControl
     /// <summary>
     /// Applies the stored theme.
     /// </summary>
-    public void ir()
+    public void ApplyTheme()
     {
         settings.Load();
         BackColor = settings.darkTeme ? Color.FromArgb(41, 39, 40) : SystemColors.Control;

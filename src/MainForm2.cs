@@ -168,7 +168,7 @@ public sealed class MainForm2 : Form
     }
     private void HostsListButton_Click(object sender, EventArgs e)
     {
-        hostsPanel2.it();
+        hostsPanel2.RefreshEntries();
         HighlightMenuButton(hostsListButton, Color.FromArgb(178, 8, 55));
         hostsPanel2.BringToFront();
     }
@@ -223,7 +223,7 @@ public sealed class MainForm2 : Form
         }
         hostsEditorControl.ApplyTheme();
 
-        hostsPanel2.ir();
+        hostsPanel2.ApplyTheme();
 
         backupPanel.ApplyTheme();
 
