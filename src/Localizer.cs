@@ -96,24 +96,24 @@ public sealed class Localizer
             MemberInfo mi = memberTuple.Item1;
             foreach (var member in memberTuple.Item2)
             {
-                ScopedAttribute aA;
+                ScopedAttribute scoped;
                 MemberInfo mif;
                 object key;
                 object formObject;
                 if (member is ScopedAttribute)
                 {
-                    aA = member as ScopedAttribute;
+                    scoped = member as ScopedAttribute;
                     if (mi == null)
                     {
                         // On the class, the named member is looked up on the form itself and
                         // skipped if absent. The derived key is, e.g.,
                         // "HostsClean.MainForm-title".
-                        mif = formType.GetMember(aA.GetValue2(), MemberTypes.Field | MemberTypes.Property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault();
+                        mif = formType.GetMember(scoped.GetMemberName(), MemberTypes.Field | MemberTypes.Property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault();
                         if (mif == null)
                         {
                             continue;
                         }
-                        key = aA.GetFlag() || aA.GetValue() == null ? string.Format("{0}-{1}", formType.FullName, aA.GetValue2()) : aA.GetValue();
+                        key = scoped.GetFlag() || scoped.GetValue() == null ? string.Format("{0}-{1}", formType.FullName, scoped.GetMemberName()) : scoped.GetValue();
                         formObject = targetForm;
                     }
                     else
@@ -121,12 +121,12 @@ public sealed class Localizer
                         // On a member, the name is resolved on that member's current value and
                         // skipped if absent, and the key takes the form "Type-member.name".
                         formObject = GetMemberValue(targetForm, mi);
-                        mif = formObject.GetType().GetMember(aA.GetValue2(), MemberTypes.Field | MemberTypes.Property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault();
+                        mif = formObject.GetType().GetMember(scoped.GetMemberName(), MemberTypes.Field | MemberTypes.Property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault();
                         if (mif == null)
                         {
                             continue;
                         }
-                        key = aA.GetFlag() || aA.GetValue() == null ? string.Format("{0}-{1}.{2}", formType.FullName, mi.Name, aA.GetValue2()) : aA.GetValue();
+                        key = scoped.GetFlag() || scoped.GetValue() == null ? string.Format("{0}-{1}.{2}", formType.FullName, mi.Name, scoped.GetMemberName()) : scoped.GetValue();
                     }
                 }
                 else

@@ -8,19 +8,19 @@ public sealed class ScopedAttribute : OptionAttribute
 {
     private string memberName;
 
-    public string GetValue2()
+    public string GetMemberName()
     {
         return memberName;
     }
 
-    private void SetValue2(string value)
+    private void SetMemberName(string value)
     {
         memberName = value;
     }
 
     public ScopedAttribute() : base(null)
     {
-        SetValue2(StringLookup.hn(-1379555578));
+        SetMemberName(StringLookup.hn(-1379555578));
     }
 
     /// <summary>
@@ -28,22 +28,22 @@ public sealed class ScopedAttribute : OptionAttribute
     /// </summary>
     public ScopedAttribute(string memberName) : base(null)
     {
-        SetValue2(memberName);
+        SetMemberName(memberName);
     }
 
     public ScopedAttribute(string memberName, object value) : base(value)
     {
-        SetValue2(memberName);
+        SetMemberName(memberName);
     }
 
     public ScopedAttribute(string memberName, object value, bool flag) : base(value, flag)
     {
-        SetValue2(memberName);
+        SetMemberName(memberName);
     }
 
     public override string ToString()
     {
         // Joins the base value, this scope and the base flag into one string.
-        return string.Format(StringLookup.hn(-1379555571), GetValue(), GetValue2(), GetFlag());
+        return string.Format(StringLookup.hn(-1379555571), GetValue(), GetMemberName(), GetFlag());
     }
 }
