@@ -18,12 +18,12 @@ public sealed class UpdateChecker
     /// </summary>
     public static void StartUpdateCheck()
     {
-        var thread = new Thread(CheckVersion) { Name = "HostsCleanUpdateVersion" };
+        var versionThread = new Thread(CheckVersion) { Name = "HostsCleanUpdateVersion" };
 
         Logger.Info("Execute Thread > HostsCleanUpdateVersion");
-        thread.Start();
-        var thread2 = new Thread(UpdateData) { Name = "HostsCleanUpdateData" };
-        thread2.Start();
+        versionThread.Start();
+        var dataThread = new Thread(UpdateData) { Name = "HostsCleanUpdateData" };
+        dataThread.Start();
     }
     private static void UpdateData()
     {

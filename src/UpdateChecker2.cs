@@ -19,9 +19,9 @@ public sealed class UpdateChecker2 {
     //在线下载目录的地址，取自设置 UpdateSite。
     private static readonly string updateSite = ConfigurationManager.AppSettings["UpdateSite"];
     //从在线下载目录获取的客户端最新版本信息。
-    private string OnlineVersionLocalFile;
+    private string onlineChecksum;
     //存储本地文件校验值的字符串变量。
-    private string latestVersion;
+    private string localChecksum;
 
     /// <summary>
     /// Checks for and downloads a client update.
@@ -30,17 +30,17 @@ public sealed class UpdateChecker2 {
     {
         WebClient versionClient = new WebClient();
         //存储最新客户端版本信息的字符串变量。整体形式例如：1.0.0.2
-        String weekestVersion = versionClient.DownloadString(updateSite + "temp/latestVersion.txt");
-        Logger.Write("latestVersion=" + weekestVersion);
+        String latestVersion = versionClient.DownloadString(updateSite + "temp/latestVersion.txt");
+        Logger.Write("latestVersion=" + latestVersion);
 
         if (File.Exists("HostsClean.exe"))
         {
             //存储主客户端本机可执行文件的FileVersionInfo对象。
             FileVersionInfo exeFileVersionInfo = FileVersionInfo.GetVersionInfo("HostsClean.exe");
-            Logger.Write("app.FileVersion=" + exeFileVersionInfo.FileVersion + "\t" + "latestVersion=" + weekestVersion);
-            Logger.Write("app.FileVersion.CompareTo(latestVersion)=" + new HostsClean.Versions(exeFileVersionInfo.FileVersion).CompareTo(new HostsClean.Versions(weekestVersion)));
+            Logger.Write("app.FileVersion=" + exeFileVersionInfo.FileVersion + "\t" + "latestVersion=" + latestVersion);
+            Logger.Write("app.FileVersion.CompareTo(latestVersion)=" + new HostsClean.Versions(exeFileVersionInfo.FileVersion).CompareTo(new HostsClean.Versions(latestVersion)));
 
-            if (new HostsClean.Versions(exeFileVersionInfo.FileVersion).CompareTo(new HostsClean.Versions(weekestVersion)) == -1)
+            if (new HostsClean.Versions(exeFileVersionInfo.FileVersion).CompareTo(new HostsClean.Versions(latestVersion)) == -1)
             {
                 int i = 0;
                 //检测客户端相关进程，未关闭则杀死相关进程。
@@ -57,7 +57,7 @@ public sealed class UpdateChecker2 {
 
                 Logger.Write("开始下载1。");
                 //获取客户端在线下载目录下存储的客户端最新版本信息。
-                OnlineVersionLocalFile = versionClient.DownloadString(updateSite + "latestVersion.txt");
+                onlineChecksum = versionClient.DownloadString(updateSite + "latestVersion.txt");
                 Logger.Write("开始下载。");
                 //分配客户端压缩包的下载完成后的触发事件。
                 versionClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Client_DownloadFileCompleted);
@@ -79,7 +79,7 @@ public sealed class UpdateChecker2 {
             }
 
             Logger.Write("开始下载1。");
-            OnlineVersionLocalFile = versionClient.DownloadString(updateSite + "latestVersion.txt");
+            onlineChecksum = versionClient.DownloadString(updateSite + "latestVersion.txt");
             Logger.Write("开始下载。");
             versionClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Client_DownloadFileCompleted);
             versionClient.DownloadFileAsync(new Uri(updateSite + "HostsClean-2.0.0.0.zip"), "HostsClean-2.0.0.0.zip");
@@ -92,12 +92,12 @@ public sealed class UpdateChecker2 {
     {
         Logger.Write("解压1。");
         //计算客户端本机安装目录下文件的校验值，用于与在线获取的版本信息比较。
-        latestVersion = SetupHelper.ComputeFileHash(Directory.GetCurrentDirectory() + StringLookup.hn(-1379559550));
+        localChecksum = SetupHelper.ComputeFileHash(Directory.GetCurrentDirectory() + StringLookup.hn(-1379559550));
 
         Logger.Write("解压3。");
-        Logger.Write("Output ParameterOutput\n本地最新客户端版本号：" + OnlineVersionLocalFile + "\n本地局部客户端获取的客户端版本号：" + latestVersion);
+        Logger.Write("Output ParameterOutput\n本地最新客户端版本号：" + onlineChecksum + "\n本地局部客户端获取的客户端版本号：" + localChecksum);
         //如果下载成功，且本地校验值与在线获取的版本信息相同，则解压压缩包。
-        if (e.Error == null && !e.Cancelled && SetupHelper.EqualsIgnoreCase(latestVersion, OnlineVersionLocalFile))
+        if (e.Error == null && !e.Cancelled && SetupHelper.EqualsIgnoreCase(localChecksum, onlineChecksum))
         {
             Logger.Write("解压4。");
             //旧客户端只在压缩包通过校验后才删除，下载或校验失败时保留原有安装。
