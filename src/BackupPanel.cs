@@ -59,10 +59,10 @@ public sealed class BackupPanel : UserControl
     private TextBox BackupApplyBox;
     private Label infoLabel;
     private Bunifu.UI.WinForms.BunifuDropdown BackupDropdown;
-    private Bunifu.UI.WinForms.BunifuButton.BunifuButton BackupView;
     private Bunifu.UI.WinForms.BunifuButton.BunifuButton BackupApply;
+    private Bunifu.UI.WinForms.BunifuButton.BunifuButton BackupDelete;
     private Label infoLabelThree;
-    private Bunifu.UI.WinForms.BunifuButton.BunifuButton BackupCreate;
+    private Bunifu.UI.WinForms.BunifuButton.BunifuButton BackupExport;
     private Bunifu.UI.WinForms.BunifuButton.BunifuButton NewRestore;
 
     #endregion
@@ -124,26 +124,24 @@ public sealed class BackupPanel : UserControl
     public void RefreshBackups()
     {
         // Hide Buttons
-        BackupView.Visible = false;
-        // These stay hidden until ApplyBackupEvent verifies a selected backup, so the export,
-        // delete and apply handlers only run after a selection.
         BackupApply.Visible = false;
+        // These stay hidden until SelectBackupEvent verifies a selected backup, so the export,
+        // delete and apply handlers only run after a selection.
+        BackupDelete.Visible = false;
         BackupDropdown.Visible = false;
         BackupApplyBox.Visible = false;
         infoLabelThree.Visible = false;
-        BackupCreate.Visible = false;
+        BackupExport.Visible = false;
         ApplyTheme();
 
 
-        // Empty text means "no verified backup"; ViewBackupEvent and SaveBackupEvent check its
+        // Empty text means "no verified backup"; ApplyBackupEvent and DeleteBackupEvent check its
         // length.
         BackupApplyBox.Text = string.Empty;
         infoLabel.Text = Localizer2.Get("Select a backup");
-        // Captions differ from field names: BackupView applies, BackupApply deletes and
-        // BackupCreate exports.
-        BackupView.ButtonText = Localizer2.Get("Apply Backup");
-        BackupApply.ButtonText = Localizer2.Get("Delete Backup");
-        BackupCreate.ButtonText = Localizer2.Get("Export Backup");
+        BackupApply.ButtonText = Localizer2.Get("Apply Backup");
+        BackupDelete.ButtonText = Localizer2.Get("Delete Backup");
+        BackupExport.ButtonText = Localizer2.Get("Export Backup");
         NewRestore.ButtonText = Localizer2.Get("Import Backup");
 
         // Items are added in the order Backups() returns them, so a dropdown index is also an
@@ -263,7 +261,7 @@ public sealed class BackupPanel : UserControl
             {
                 byte[] buffer = new byte[memoryStream.Length];
                 memoryStream.Read(buffer, 0, buffer.Length);
-                // Decoded with Encoding.Default, as stored files are in ApplyBackupEvent, so both
+                // Decoded with Encoding.Default, as stored files are in SelectBackupEvent, so both
                 // paths give Decrypt text decoded the same way.
                 decryptString = AesHelper.Decrypt(Encoding.Default.GetString(buffer), BackupKey);
                 memoryStream.Close();
@@ -286,7 +284,7 @@ public sealed class BackupPanel : UserControl
     /// its hash matches the decrypted stored MD5, compared case-insensitively. A missing file
     /// leaves the panel unchanged.
     /// </summary>
-    private void ApplyBackupEvent(object sender, EventArgs e)
+    private void SelectBackupEvent(object sender, EventArgs e)
     {
         var lists = backupStore.Backups();
         if (File.Exists(Program.GetDataDirectory() + "Backups/" + lists.ElementAt(BackupDropdown.SelectedIndex).FileName))
@@ -295,7 +293,7 @@ public sealed class BackupPanel : UserControl
                 SetupHelper.ComputeFileHash(
                     Program.GetDataDirectory() + "Backups/" + lists.ElementAt(BackupDropdown.SelectedIndex).FileName)))
             {
-                // Remembered for SaveBackupEvent, which acts on it later.
+                // Remembered for DeleteBackupEvent, which acts on it later.
                 selectedBackup = lists.ElementAt(BackupDropdown.SelectedIndex).FileName;
                 using (var fileStream = File.OpenRead(Program.GetDataDirectory() + "Backups/" +
                                                       lists.ElementAt(BackupDropdown.SelectedIndex).FileName))
@@ -310,13 +308,13 @@ public sealed class BackupPanel : UserControl
                 // actions appear for every verified backup.
                 if (SetupHelper.IsMissing())
                 {
-                    BackupView.Visible = true;
+                    BackupApply.Visible = true;
                 }
 
-                BackupApply.Visible = true;
+                BackupDelete.Visible = true;
                 BackupApplyBox.Visible = true;
                 infoLabelThree.Visible = true;
-                BackupCreate.Visible = true;
+                BackupExport.Visible = true;
                 infoLabelThree.Text = Localizer2.GetFormat("Backup Created: {0}",
                     new object[] { lists.ElementAt(BackupDropdown.SelectedIndex).DateTime });
                 return;
@@ -334,7 +332,7 @@ public sealed class BackupPanel : UserControl
         }
     }
 
-    private void ViewBackupEvent(object sender, EventArgs e)
+    private void ApplyBackupEvent(object sender, EventArgs e)
     {
         // Empty text means no backup has been verified since the last refresh.
         if (BackupApplyBox.Text.Length == 0)
@@ -357,7 +355,7 @@ public sealed class BackupPanel : UserControl
         }
     }
 
-    private void SaveBackupEvent(object sender, EventArgs e)
+    private void DeleteBackupEvent(object sender, EventArgs e)
     {
         if (BackupApplyBox.Text.Length == 0)
         {
@@ -462,17 +460,17 @@ public sealed class BackupPanel : UserControl
     private void InitializeComponent()
     {
         var resources = new ComponentResourceManager(typeof(BackupPanel));
-        var viewHoverState = new Bunifu.UI.WinForms.BunifuButton.BunifuButton.StateProperties();
         var applyHoverState = new Bunifu.UI.WinForms.BunifuButton.BunifuButton.StateProperties();
-        var createHoverState = new Bunifu.UI.WinForms.BunifuButton.BunifuButton.StateProperties();
+        var deleteHoverState = new Bunifu.UI.WinForms.BunifuButton.BunifuButton.StateProperties();
+        var exportHoverState = new Bunifu.UI.WinForms.BunifuButton.BunifuButton.StateProperties();
         var restoreHoverState = new Bunifu.UI.WinForms.BunifuButton.BunifuButton.StateProperties();
         BackupApplyBox = new TextBox();
         infoLabel = new Label();
         BackupDropdown = new Bunifu.UI.WinForms.BunifuDropdown();
-        BackupView = new Bunifu.UI.WinForms.BunifuButton.BunifuButton();
         BackupApply = new Bunifu.UI.WinForms.BunifuButton.BunifuButton();
+        BackupDelete = new Bunifu.UI.WinForms.BunifuButton.BunifuButton();
         infoLabelThree = new Label();
-        BackupCreate = new Bunifu.UI.WinForms.BunifuButton.BunifuButton();
+        BackupExport = new Bunifu.UI.WinForms.BunifuButton.BunifuButton();
         NewRestore = new Bunifu.UI.WinForms.BunifuButton.BunifuButton();
         SuspendLayout();
         // 
@@ -530,49 +528,13 @@ public sealed class BackupPanel : UserControl
         BackupDropdown.Size = new Size(274, 26);
         BackupDropdown.TabIndex = 24;
         BackupDropdown.Text = null;
-        BackupDropdown.SelectedIndexChanged += ApplyBackupEvent;
-        // 
-        // BackupView
-        // 
-        BackupView.BackColor = Color.Transparent;
-        BackupView.BackgroundImage = (Image)resources.GetObject("BackupView.BackgroundImage");
-        BackupView.ButtonText = "Apply Backup";
-        BackupView.ButtonTextMarginLeft = 0;
-        BackupView.Cursor = Cursors.Hand;
-        BackupView.DisabledBorderColor = Color.FromArgb(161, 161, 161);
-        BackupView.DisabledFillColor = Color.Gray;
-        BackupView.DisabledForecolor = Color.White;
-        BackupView.Font = new Font(FontFamily.GenericSansSerif, 11.25f, FontStyle.Bold);
-        BackupView.ForeColor = Color.White;
-        BackupView.IconLeftCursor = Cursors.Default;
-        BackupView.IconPadding = 10;
-        BackupView.IconRightCursor = Cursors.Default;
-        BackupView.IdleBorderColor = Color.FromArgb(0, 123, 148);
-        BackupView.IdleBorderRadius = 3;
-        BackupView.IdleBorderThickness = 1;
-        BackupView.IdleFillColor = Color.FromArgb(0, 150, 181);
-        BackupView.IdleIconLeftImage = null;
-        BackupView.IdleIconRightImage = null;
-        BackupView.Location = new Point(3, 61);
-        BackupView.Name = "BackupView";
-        viewHoverState.BorderColor = Color.FromArgb(0, 150, 181);
-        viewHoverState.BorderRadius = 1;
-        viewHoverState.BorderThickness = 1;
-        viewHoverState.FillColor = Color.FromArgb(0, 123, 148);
-        viewHoverState.IconLeftImage = null;
-        viewHoverState.IconRightImage = null;
-        BackupView.onHoverState = viewHoverState;
-        BackupView.Size = new Size(274, 33);
-        BackupView.TabIndex = 25;
-        BackupView.TextAlign = ContentAlignment.MiddleCenter;
-        BackupView.Click += ViewBackupEvent;
+        BackupDropdown.SelectedIndexChanged += SelectBackupEvent;
         // 
         // BackupApply
         // 
-        BackupApply.Anchor = AnchorStyles.Top | AnchorStyles.Right;
         BackupApply.BackColor = Color.Transparent;
         BackupApply.BackgroundImage = (Image)resources.GetObject("BackupApply.BackgroundImage");
-        BackupApply.ButtonText = "Delete Backup";
+        BackupApply.ButtonText = "Apply Backup";
         BackupApply.ButtonTextMarginLeft = 0;
         BackupApply.Cursor = Cursors.Hand;
         BackupApply.DisabledBorderColor = Color.FromArgb(161, 161, 161);
@@ -583,25 +545,61 @@ public sealed class BackupPanel : UserControl
         BackupApply.IconLeftCursor = Cursors.Default;
         BackupApply.IconPadding = 10;
         BackupApply.IconRightCursor = Cursors.Default;
-        BackupApply.IdleBorderColor = Color.DarkRed;
+        BackupApply.IdleBorderColor = Color.FromArgb(0, 123, 148);
         BackupApply.IdleBorderRadius = 3;
         BackupApply.IdleBorderThickness = 1;
-        BackupApply.IdleFillColor = Color.Red;
+        BackupApply.IdleFillColor = Color.FromArgb(0, 150, 181);
         BackupApply.IdleIconLeftImage = null;
         BackupApply.IdleIconRightImage = null;
-        BackupApply.Location = new Point(629, 61);
+        BackupApply.Location = new Point(3, 61);
         BackupApply.Name = "BackupApply";
-        applyHoverState.BorderColor = Color.Red;
+        applyHoverState.BorderColor = Color.FromArgb(0, 150, 181);
         applyHoverState.BorderRadius = 1;
         applyHoverState.BorderThickness = 1;
-        applyHoverState.FillColor = Color.DarkRed;
+        applyHoverState.FillColor = Color.FromArgb(0, 123, 148);
         applyHoverState.IconLeftImage = null;
         applyHoverState.IconRightImage = null;
         BackupApply.onHoverState = applyHoverState;
-        BackupApply.Size = new Size(123, 33);
-        BackupApply.TabIndex = 26;
+        BackupApply.Size = new Size(274, 33);
+        BackupApply.TabIndex = 25;
         BackupApply.TextAlign = ContentAlignment.MiddleCenter;
-        BackupApply.Click += SaveBackupEvent;
+        BackupApply.Click += ApplyBackupEvent;
+        // 
+        // BackupDelete
+        // 
+        BackupDelete.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+        BackupDelete.BackColor = Color.Transparent;
+        BackupDelete.BackgroundImage = (Image)resources.GetObject("BackupDelete.BackgroundImage");
+        BackupDelete.ButtonText = "Delete Backup";
+        BackupDelete.ButtonTextMarginLeft = 0;
+        BackupDelete.Cursor = Cursors.Hand;
+        BackupDelete.DisabledBorderColor = Color.FromArgb(161, 161, 161);
+        BackupDelete.DisabledFillColor = Color.Gray;
+        BackupDelete.DisabledForecolor = Color.White;
+        BackupDelete.Font = new Font(FontFamily.GenericSansSerif, 11.25f, FontStyle.Bold);
+        BackupDelete.ForeColor = Color.White;
+        BackupDelete.IconLeftCursor = Cursors.Default;
+        BackupDelete.IconPadding = 10;
+        BackupDelete.IconRightCursor = Cursors.Default;
+        BackupDelete.IdleBorderColor = Color.DarkRed;
+        BackupDelete.IdleBorderRadius = 3;
+        BackupDelete.IdleBorderThickness = 1;
+        BackupDelete.IdleFillColor = Color.Red;
+        BackupDelete.IdleIconLeftImage = null;
+        BackupDelete.IdleIconRightImage = null;
+        BackupDelete.Location = new Point(629, 61);
+        BackupDelete.Name = "BackupDelete";
+        deleteHoverState.BorderColor = Color.Red;
+        deleteHoverState.BorderRadius = 1;
+        deleteHoverState.BorderThickness = 1;
+        deleteHoverState.FillColor = Color.DarkRed;
+        deleteHoverState.IconLeftImage = null;
+        deleteHoverState.IconRightImage = null;
+        BackupDelete.onHoverState = deleteHoverState;
+        BackupDelete.Size = new Size(123, 33);
+        BackupDelete.TabIndex = 26;
+        BackupDelete.TextAlign = ContentAlignment.MiddleCenter;
+        BackupDelete.Click += DeleteBackupEvent;
         // 
         // infoLabelThree
         // 
@@ -614,40 +612,40 @@ public sealed class BackupPanel : UserControl
         infoLabelThree.TabIndex = 27;
         infoLabelThree.Text = "infoLabelThree";
         // 
-        // BackupCreate
+        // BackupExport
         // 
-        BackupCreate.BackColor = Color.Transparent;
-        BackupCreate.BackgroundImage = (Image)resources.GetObject("BackupCreate.BackgroundImage");
-        BackupCreate.ButtonText = "Export Backup";
-        BackupCreate.ButtonTextMarginLeft = 0;
-        BackupCreate.Cursor = Cursors.Hand;
-        BackupCreate.DisabledBorderColor = Color.FromArgb(161, 161, 161);
-        BackupCreate.DisabledFillColor = Color.Gray;
-        BackupCreate.DisabledForecolor = Color.White;
-        BackupCreate.Font = new Font(FontFamily.GenericSansSerif, 11.25f, FontStyle.Bold);
-        BackupCreate.ForeColor = Color.White;
-        BackupCreate.IconLeftCursor = Cursors.Default;
-        BackupCreate.IconPadding = 10;
-        BackupCreate.IconRightCursor = Cursors.Default;
-        BackupCreate.IdleBorderColor = Color.FromArgb(0, 123, 148);
-        BackupCreate.IdleBorderRadius = 3;
-        BackupCreate.IdleBorderThickness = 1;
-        BackupCreate.IdleFillColor = Color.FromArgb(0, 150, 181);
-        BackupCreate.IdleIconLeftImage = null;
-        BackupCreate.IdleIconRightImage = null;
-        BackupCreate.Location = new Point(448, 61);
-        BackupCreate.Name = "BackupCreate";
-        createHoverState.BorderColor = Color.FromArgb(0, 150, 181);
-        createHoverState.BorderRadius = 1;
-        createHoverState.BorderThickness = 1;
-        createHoverState.FillColor = Color.FromArgb(0, 123, 148);
-        createHoverState.IconLeftImage = null;
-        createHoverState.IconRightImage = null;
-        BackupCreate.onHoverState = createHoverState;
-        BackupCreate.Size = new Size(175, 33);
-        BackupCreate.TabIndex = 28;
-        BackupCreate.TextAlign = ContentAlignment.MiddleCenter;
-        BackupCreate.Click += ExportEvent;
+        BackupExport.BackColor = Color.Transparent;
+        BackupExport.BackgroundImage = (Image)resources.GetObject("BackupExport.BackgroundImage");
+        BackupExport.ButtonText = "Export Backup";
+        BackupExport.ButtonTextMarginLeft = 0;
+        BackupExport.Cursor = Cursors.Hand;
+        BackupExport.DisabledBorderColor = Color.FromArgb(161, 161, 161);
+        BackupExport.DisabledFillColor = Color.Gray;
+        BackupExport.DisabledForecolor = Color.White;
+        BackupExport.Font = new Font(FontFamily.GenericSansSerif, 11.25f, FontStyle.Bold);
+        BackupExport.ForeColor = Color.White;
+        BackupExport.IconLeftCursor = Cursors.Default;
+        BackupExport.IconPadding = 10;
+        BackupExport.IconRightCursor = Cursors.Default;
+        BackupExport.IdleBorderColor = Color.FromArgb(0, 123, 148);
+        BackupExport.IdleBorderRadius = 3;
+        BackupExport.IdleBorderThickness = 1;
+        BackupExport.IdleFillColor = Color.FromArgb(0, 150, 181);
+        BackupExport.IdleIconLeftImage = null;
+        BackupExport.IdleIconRightImage = null;
+        BackupExport.Location = new Point(448, 61);
+        BackupExport.Name = "BackupExport";
+        exportHoverState.BorderColor = Color.FromArgb(0, 150, 181);
+        exportHoverState.BorderRadius = 1;
+        exportHoverState.BorderThickness = 1;
+        exportHoverState.FillColor = Color.FromArgb(0, 123, 148);
+        exportHoverState.IconLeftImage = null;
+        exportHoverState.IconRightImage = null;
+        BackupExport.onHoverState = exportHoverState;
+        BackupExport.Size = new Size(175, 33);
+        BackupExport.TabIndex = 28;
+        BackupExport.TextAlign = ContentAlignment.MiddleCenter;
+        BackupExport.Click += ExportEvent;
         // 
         // NewRestore
         // 
@@ -690,10 +688,10 @@ public sealed class BackupPanel : UserControl
         AutoScaleMode = AutoScaleMode.Font;
         BackColor = SystemColors.Control;
         Controls.Add(NewRestore);
-        Controls.Add(BackupCreate);
+        Controls.Add(BackupExport);
         Controls.Add(infoLabelThree);
+        Controls.Add(BackupDelete);
         Controls.Add(BackupApply);
-        Controls.Add(BackupView);
         Controls.Add(BackupDropdown);
         Controls.Add(infoLabel);
         Controls.Add(BackupApplyBox);

@@ -72,18 +72,18 @@ public class BackupTests
             var panel = Ui.Get<BackupPanel>(main, "backupPanel");
             var dropdown = Ui.Get<BunifuDropdown>(panel, "BackupDropdown");
             Assert.Equal(new[] { "first", "second" }, dropdown.Items.Cast<string>());
-            Ui.Click(Ui.Get<BunifuButton>(panel, "BackupView"));
+            Ui.Click(Ui.Get<BunifuButton>(panel, "BackupApply"));
             Assert.Equal("No backup\nselected.", Ui.Get<Label>(Ui.Notification(), "titleLabel").Text);
 
             dropdown.SelectedIndex = 1;
             Assert.Equal("0.0.0.0 second.example\n", Ui.Get<TextBox>(panel, "BackupApplyBox").Text);
             Assert.Equal("Backup Created: " + store.Backups()[1].DateTime, Ui.Get<Label>(panel, "infoLabelThree").Text);
-            Ui.Click(Ui.Get<BunifuButton>(panel, "BackupView"));
+            Ui.Click(Ui.Get<BunifuButton>(panel, "BackupApply"));
             Assert.Equal("0.0.0.0 second.example\n", File.ReadAllText(Sandbox.HostsFile));
             Assert.Equal(SetupHelper.ComputeFileHash(Sandbox.HostsFile), AesHelper.Decrypt(Sandbox.Stored().MD5Hosts, Ui.Get<string>(panel, "key")));
             Assert.NotNull(Sandbox.Stored().MD5HostsDate);
 
-            Ui.Click(Ui.Get<BunifuButton>(panel, "BackupApply"));
+            Ui.Click(Ui.Get<BunifuButton>(panel, "BackupDelete"));
             Assert.Equal(new[] { "first" }, dropdown.Items.Cast<string>());
 
             File.AppendAllText(Sandbox.Data + "Backups/" + store.Backups()[0].FileName, "altered");
@@ -119,7 +119,7 @@ public class BackupTests
             var panel = Ui.Get<BackupPanel>(main, "backupPanel");
             Ui.Get<BunifuDropdown>(panel, "BackupDropdown").SelectedIndex = 0;
             Ui.ChooseFile(archive);
-            Ui.Click(Ui.Get<BunifuButton>(panel, "BackupCreate"));
+            Ui.Click(Ui.Get<BunifuButton>(panel, "BackupExport"));
             Ui.ChooseFile(archive);
             Ui.Click(Ui.Get<BunifuButton>(panel, "NewRestore"));
         });

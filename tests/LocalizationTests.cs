@@ -51,7 +51,7 @@ public class LocalizationTests
             Assert.Equal("路径：" + Path.Combine(Sandbox.System, "SafeHosts"), Ui.Get<Label>(hostsPanel, "label2").Text);
             Ui.Click(Ui.Get<Button>(main, "backupButton"));
             var backupPanel = Ui.Get<BackupPanel>(main, "backupPanel");
-            Assert.Equal("应用备份", Ui.Get<BunifuButton>(backupPanel, "BackupView").ButtonText);
+            Assert.Equal("应用备份", Ui.Get<BunifuButton>(backupPanel, "BackupApply").ButtonText);
         });
     }
 
