@@ -44,7 +44,7 @@ public sealed class MainForm2 : Form
         InitializeComponent();
 
         Localizer2.InitializeManager();
-        versionLabel.Text = Program.setup.ToString();//show version
+        versionLabel.Text = Program.CurrentVersion.ToString();//show version
 
         settings.Load();
         Localizer2.SetCulture(settings.language);
@@ -77,7 +77,7 @@ public sealed class MainForm2 : Form
         }
 
         versionInfo = UpdateChecker.GetLatestVersion();
-        if (versionInfo.version.CompareTo(Program.setup) > 0)
+        if (versionInfo.version.CompareTo(Program.CurrentVersion) > 0)
         {
             // With a skip list, the dialog shows only for a version newer than the skipped one;
             // with an empty list, for any version newer than the running one.

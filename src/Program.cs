@@ -10,7 +10,7 @@ internal static class Program {
     /// <summary>
     /// Expose a static <code>Versions</code> instance.
     /// </summary>
-    public static readonly Versions setup = new Versions("HostsClean_New_1.0");
+    public static readonly Versions CurrentVersion = new Versions("HostsClean_New_1.0");
     public static readonly string EntryFile = "client.example";
     /// <summary>
     /// The user-agent header sent with the update requests.
@@ -27,32 +27,32 @@ internal static class Program {
         Localizer2.InitializeManager();
         UpdateChecker.StartUpdateCheck();
 
-        Settings parameter = new Settings();
+        Settings settings = new Settings();
         String culture = CultureInfo.CurrentCulture.ToString();
-        Logger.Write("配置文件管理器" + parameter.Exists().ToString());
-        if (!parameter.Exists())
+        Logger.Write("配置文件管理器" + settings.Exists().ToString());
+        if (!settings.Exists())
         {
             if (culture.Equals("zh-CN"))
             {
-                parameter.language = "简体中文";
+                settings.language = "简体中文";
                 Localizer2.SetCulture("简体中文");
             }
             else
             {
-                parameter.language = "英语";
+                settings.language = "英语";
                 Localizer2.SetCulture("英语");
             }
-            parameter.Save();
+            settings.Save();
         }
         else
         {
-            parameter.Load();
-            Localizer2.SetCulture(parameter.language);
+            settings.Load();
+            Localizer2.SetCulture(settings.language);
 
         }
-        Logger.Write("语言：" + parameter.language + "文件。");
-        Logger.Write("启动警告：" + parameter.warning.ToString());
-        if (parameter.warning)
+        Logger.Write("语言：" + settings.language + "文件。");
+        Logger.Write("启动警告：" + settings.warning.ToString());
+        if (settings.warning)
         {
             new SettingsDialog()
                 .SetDialogKind(SettingsDialog.DialogKind.Warning)
@@ -70,11 +70,11 @@ internal static class Program {
     /// </summary>
     /// <returns></returns>
     public static string GetDataDirectory() {
-        string tempPath = System.IO.Path.Combine(System.Environment.GetFolderPath(
+        string dataDirectory = System.IO.Path.Combine(System.Environment.GetFolderPath(
             System.Environment.SpecialFolder.ApplicationData), StringLookup.hn(-1379549185));
 
-        if (!System.IO.Directory.Exists(tempPath))
-            System.IO.Directory.CreateDirectory(tempPath);
-        return tempPath;
+        if (!System.IO.Directory.Exists(dataDirectory))
+            System.IO.Directory.CreateDirectory(dataDirectory);
+        return dataDirectory;
     }
 }

@@ -58,7 +58,7 @@ public sealed class UpdateChecker
             {
                 // On a network failure, the current version with empty texts is stored, so a
                 // result is still recorded.
-                latestVersion = new VersionInfo(Program.setup, string.Empty, string.Empty);
+                latestVersion = new VersionInfo(Program.CurrentVersion, string.Empty, string.Empty);
                 Logger.Error("can't communicate with the server try again later :( ", ex);
 
                 if (ex.Status == WebExceptionStatus.ProtocolError)

@@ -98,7 +98,7 @@ public sealed class UpdateDialog : Form
         // - 112 = 111.
         currentVersionLabel.Location = new Point(this.Width / 2 - currentVersionLabel.Width, currentVersionLabel.Location.Y);
         currentVersionLabel.Text = Localizer2.GetFormat("CurrentVer", new object[] {
-            Program.setup.ToString(),
+            Program.CurrentVersion.ToString(),
         });
         newVersionLabel.Location = new Point(this.Width / 2 - newVersionLabel.Width, newVersionLabel.Location.Y);
         newVersion = versionInfo.newVersion;

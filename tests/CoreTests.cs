@@ -150,10 +150,10 @@ public class CoreTests : IDisposable
     [Fact]
     public void VersionsCompareByNumber()
     {
-        Assert.Equal("1.0", Program.setup.ToString());
+        Assert.Equal("1.0", Program.CurrentVersion.ToString());
         Assert.True(new Versions("v1.10").CompareTo(new Versions("v1.9")) > 0);
-        Assert.True(new Versions("v2.0.0").CompareTo(Program.setup) > 0);
-        Assert.Equal(0, new Versions("v1").CompareTo(Program.setup));
+        Assert.True(new Versions("v2.0.0").CompareTo(Program.CurrentVersion) > 0);
+        Assert.Equal(0, new Versions("v1").CompareTo(Program.CurrentVersion));
     }
 
     [Fact]

@@ -120,7 +120,7 @@ public class UpdateTests : IDisposable
         {
             Sandbox.Site.Files["temp/latestVersion.txt"] = version;
         }
-        Assert.Equal(0, latest.version.CompareTo(Program.setup));
+        Assert.Equal(0, latest.version.CompareTo(Program.CurrentVersion));
         Assert.Equal(string.Empty, latest.newVersion);
         Assert.False(Offered());
     }
