@@ -94,10 +94,9 @@ public sealed partial class HostsEditorControl : UserControl
         if (SetupHelper.IsMissing())
         {
             // Записываем строку в текстовое поле, считывая файл Hosts из пути в Windows
-            string fileHostsString = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)));
             // ReadAllText detects the encoding from a byte order mark and otherwise reads the file
             // as UTF-8.
-            hostsTextBox.Text = fileHostsString;
+            hostsTextBox.Text = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)));
             // Сделать текстовое поле видимым
             hostsTextBox.Visible = true;
             // включить элементы 
@@ -275,9 +274,9 @@ public sealed partial class HostsEditorControl : UserControl
         notif.Show();
         // Считываем содержимое файла Hosts
 
-        string hostsFileMy = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)));
+        string hostsText = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)));
 
-        backup.Save(backupName, hostsFileMy);
+        backup.Save(backupName, hostsText);
         Logger.Info(StringLookup.Get(-1379551749));
     }
 
@@ -285,17 +284,17 @@ public sealed partial class HostsEditorControl : UserControl
     {
         // The hosts content is read before the dialog opens, so the saved copy is the file as it
         // was at the moment of the click.
-        string hostsTest = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)));
-        SaveFileDialog ofd = new SaveFileDialog() { FileName = StringLookup.Get(-1379554018), Filter = StringLookup.Get(-1379554046) };
+        string hostsText = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)));
+        SaveFileDialog sfd = new SaveFileDialog() { FileName = StringLookup.Get(-1379554018), Filter = StringLookup.Get(-1379554046) };
 
-        if (ofd.ShowDialog() == DialogResult.OK)
+        if (sfd.ShowDialog() == DialogResult.OK)
         {
             // Пишем содержимое файла Hosts в выбранный файл
-            using (FileStream fs = new FileStream(ofd.FileName, FileMode.Create))
+            using (FileStream fs = new FileStream(sfd.FileName, FileMode.Create))
             {
                 // Encoding.UTF8.GetBytes writes no byte order mark. FileMode.Create overwrites an
                 // existing file.
-                byte[] txt = Encoding.UTF8.GetBytes(hostsTest);
+                byte[] txt = Encoding.UTF8.GetBytes(hostsText);
                 fs.Write(txt, 0, txt.Length);
             }
 
@@ -316,7 +315,7 @@ public sealed partial class HostsEditorControl : UserControl
             {
                 // The chosen file is read before the hosts attributes are touched, so a failed
                 // read leaves the hosts file unchanged.
-                string hostsTest = File.ReadAllText(ofd.FileName);
+                string hostsText = File.ReadAllText(ofd.FileName);
                 // Here the original attributes of the hosts file are remembered and restored after
                 // the write, unlike WriteHosts, which restores them from the toggles.
                 bool readonlyHosts = false;
@@ -341,7 +340,7 @@ public sealed partial class HostsEditorControl : UserControl
                     SetupHelper.SetAttributes(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551956)), attri);
                 }
 
-                SetupHelper.WriteFile(hostsTest);
+                SetupHelper.WriteFile(hostsText);
 
                 if (readonlyHosts)
                 {

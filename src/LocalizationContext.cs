@@ -39,7 +39,7 @@ public sealed class LocalizationContext {
     /// <param name="directory">:The language package/language file output directory.</param>
     public LocalizationContext(HostsClean.Localization.LocalizationInfo info, string directory)
     {
-        SetLocalization((LocalizationEntry)info);
+        SetLocalization(info);
         SetBasePath(directory);
         CheckFileExists();
     }
