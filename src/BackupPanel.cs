@@ -185,12 +185,12 @@ public sealed class BackupPanel : UserControl
         var lists = backupStore.Backups();
         // Paths are joined by plain concatenation, so GetDataDirectory() must return a path ending
         // in a separator.
-        var hostPath = Program.GetDataDirectory() + "Backups/" +
+        var backupPath = Program.GetDataDirectory() + "Backups/" +
                        lists.ElementAt(selectedIndex).FileName;
         // Copied under the fixed name hosts.backup because import looks up exactly that entry
         // name. An existing copy is overwritten.
-        File.Copy(hostPath, Program.GetDataDirectory() + "Backups/" + "hosts.backup", true);
-        if (File.Exists(hostPath))
+        File.Copy(backupPath, Program.GetDataDirectory() + "Backups/" + "hosts.backup", true);
+        if (File.Exists(backupPath))
         {
             var saveFileDialog = new SaveFileDialog
             {
@@ -300,8 +300,7 @@ public sealed class BackupPanel : UserControl
                 {
                     var array = new byte[fileStream.Length];
                     fileStream.Read(array, 0, array.Length);
-                    var empty = Encoding.Default.GetString(array);
-                    BackupApplyBox.Text = AesHelper.Decrypt(empty, BackupKey);
+                    BackupApplyBox.Text = AesHelper.Decrypt(Encoding.Default.GetString(array), BackupKey);
                 }
 
                 // The apply button appears only when SetupHelper.IsMissing() is true. The other
@@ -347,11 +346,11 @@ public sealed class BackupPanel : UserControl
         {
             // Writes the shown backup text to the hosts file.
             CommitChanges();
-            var toast2 = new NotificationForm(
+            var toast = new NotificationForm(
                 this, Localizer2.Get("Backup info"),
                 Localizer2.Get("Backup Loaded!"),
                 Color.Green, 0);
-            toast2.Show();
+            toast.Show();
         }
     }
 
@@ -368,11 +367,11 @@ public sealed class BackupPanel : UserControl
         else
         {
             backupStore.Backups(selectedBackup);
-            var toast2 = new NotificationForm(
+            var toast = new NotificationForm(
                 this, Localizer2.Get("Backup info"),
                 Localizer2.Get("Backup Successfully Saved!"),
                 Color.Green, 0);
-            toast2.Show();
+            toast.Show();
             RefreshBackups();
         }
     }
