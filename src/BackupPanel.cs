@@ -149,7 +149,7 @@ public sealed class BackupPanel : UserControl
         BackupDropdown.Items.Clear();
         BackupDropdown.Text = string.Empty;
         backups = backupStore.Backups();
-        SetupHelper.IsInstalled();
+        SetupHelper.CheckHostsWritable();
         if (backups.Count > 0)
         {
             BackupDropdown.Visible = true;
@@ -303,9 +303,9 @@ public sealed class BackupPanel : UserControl
                     BackupApplyBox.Text = AesHelper.Decrypt(Encoding.Default.GetString(array), BackupKey);
                 }
 
-                // The apply button appears only when SetupHelper.IsMissing() is true. The other
+                // The apply button appears only when the hosts file can be written. The other
                 // actions appear for every verified backup.
-                if (SetupHelper.IsMissing())
+                if (SetupHelper.IsHostsWritable())
                 {
                     BackupApply.Visible = true;
                 }
@@ -393,7 +393,7 @@ public sealed class BackupPanel : UserControl
         var hidden = false;
         // Outside this branch the attributes are left alone and both flags stay false, so nothing
         // is re-applied afterwards.
-        if (SetupHelper.IsInstalled())
+        if (SetupHelper.CheckHostsWritable())
         {
             var attributes = File.GetAttributes(HostsPath);
             if ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
@@ -423,7 +423,7 @@ public sealed class BackupPanel : UserControl
             }
         }
 
-        // Runs whether or not IsInstalled() was true.
+        // Runs whether or not CheckHostsWritable() was true.
         SetupHelper.WriteFile(BackupApplyBox.Text);
         if (readOnly)
         {

@@ -88,10 +88,10 @@ public sealed partial class HostsEditorControl : UserControl
         this.writeButton.ButtonText = Localizer2.Get(StringLookup.Get(-1379552537));
         this.backupButton.ButtonText = Localizer2.Get(StringLookup.Get(-1379552558));
 
-        SetupHelper.IsInstalled();
+        SetupHelper.CheckHostsWritable();
 
-        // The editor is filled and enabled only when SetupHelper.IsMissing() returns true.
-        if (SetupHelper.IsMissing())
+        // The editor is filled and enabled only when SetupHelper.IsHostsWritable() returns true.
+        if (SetupHelper.IsHostsWritable())
         {
             // Записываем строку в текстовое поле, считывая файл Hosts из пути в Windows
             // ReadAllText detects the encoding from a byte order mark and otherwise reads the file

@@ -39,8 +39,8 @@ public sealed class HostsPanel : UserControl {
         label14.Text = Localizer2.Get("TextModified");
         label7.Text = Localizer2.Get("SafeInformation");
 
-        SetupHelper.IsInstalled();
-        if (SetupHelper.IsMissing()) {
+        SetupHelper.CheckHostsWritable();
+        if (SetupHelper.IsHostsWritable()) {
             FileInfo file = new FileInfo(hostsSafeDir + "\\hosts");
             label5.Text = Localizer2.GetFormat("Path", new object[] { SetupHelper.ComputeFileHash(hostsSafeDir + "\\hosts") });
             label6.Text = Localizer2.GetFormat("Updated", new object[] { file.LastWriteTime });
@@ -101,9 +101,9 @@ public sealed class HostsPanel : UserControl {
         notify.Show();
     }
     public void UpdateHostsStatus() {
-        // The check runs only when a checksum has been stored and IsInstalled is true. In every
-        // other case the state is shown as unknown in amber.
-        if (ucSettings.MD5Hosts != null && SetupHelper.IsInstalled()) {
+        // The check runs only when a checksum has been stored and the hosts file can be written. In
+        // every other case the state is shown as unknown in amber.
+        if (ucSettings.MD5Hosts != null && SetupHelper.CheckHostsWritable()) {
             Logger.WriteTextBox(
                     "Sha256 " +
                     SetupHelper.EqualsIgnoreCase
@@ -170,7 +170,7 @@ public sealed class HostsPanel : UserControl {
         // Value true means the switch was turned on, which creates a backup. Off restores the
         // backup.
         if (bunifuToggleSwitch1.Value == true) {
-            if (SetupHelper.IsInstalled()) {
+            if (SetupHelper.CheckHostsWritable()) {
                 // The original read-only and hidden flags are recorded before they are cleared
                 // below, so they can be kept with the backup.
                 bool read_only = false;

@@ -19,9 +19,9 @@ public sealed class SetupHelper
     }
 
     /// <summary>
-    /// Checks that the hosts file can be opened for writing, and remembers the answer for IsMissing.
+    /// Checks that the hosts file can be opened for writing, and remembers the answer.
     /// </summary>
-    public static bool IsInstalled()
+    public static bool CheckHostsWritable()
     {
         try
         {
@@ -36,9 +36,9 @@ public sealed class SetupHelper
     }
 
     /// <summary>
-    /// Returns the answer of the last IsInstalled check.
+    /// Returns the answer of the last CheckHostsWritable check.
     /// </summary>
-    public static bool IsMissing()
+    public static bool IsHostsWritable()
     {
         return writable;
     }
