@@ -272,7 +272,7 @@ public sealed class BackupPanel : UserControl
             {
                 var store = new BackupStore();
                 // Stored under a newly created ID.
-                store.Backups(BackupStore.createBackupID(), decryptString);
+                store.Save(BackupStore.createBackupID(), decryptString);
                 Logger.Log("Backup successfully imported.");
                 RefreshBackups();
             }
@@ -319,14 +319,14 @@ public sealed class BackupPanel : UserControl
                 return;
             }
 
-            // On a checksum mismatch the entry is passed to backupStore.Backups by its BackName,
+            // On a checksum mismatch the entry is deleted by its BackName,
             // and the list is reloaded.
             var toast = new NotificationForm(
                 this, Localizer2.Get("Hosts Backup"),
                 Localizer2.Get("The checksum on this file commits to it being corrupted. Please try a different file."),
                 Color.Red, 1);
             toast.Show();
-            backupStore.Backups(lists.ElementAt(BackupDropdown.SelectedIndex).BackName);
+            backupStore.Delete(lists.ElementAt(BackupDropdown.SelectedIndex).BackName);
             RefreshBackups();
         }
     }
@@ -366,7 +366,7 @@ public sealed class BackupPanel : UserControl
         }
         else
         {
-            backupStore.Backups(selectedBackup);
+            backupStore.Delete(selectedBackup);
             var toast = new NotificationForm(
                 this, Localizer2.Get("Backup info"),
                 Localizer2.Get("Backup Successfully Saved!"),

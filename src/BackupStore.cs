@@ -50,17 +50,12 @@ public sealed class BackupStore
     /// <summary>
     /// Deletes the backups whose back name or file name is the given name.
     /// </summary>
-    public void Backups(string name)
+    public void Delete(string name)
     {
         var all = Backups();
         foreach (var entry in all.Where(b => b.BackName == name || b.FileName == name))
             File.Delete(Folder + entry.FileName);
         Write(all.Where(b => b.BackName != name && b.FileName != name).ToList());
-    }
-
-    public void Backups(string id, string text)
-    {
-        Save(id, text);
     }
 
     /// <summary>

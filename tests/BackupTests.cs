@@ -101,8 +101,8 @@ public class BackupTests
         store.Save("by name", "a");
         store.Save("by file", "b");
         store.Save("kept", "c");
-        store.Backups("by name");
-        store.Backups(store.Backups().Single(b => b.BackName == "by file").FileName);
+        store.Delete("by name");
+        store.Delete(store.Backups().Single(b => b.BackName == "by file").FileName);
         Assert.Equal("kept", store.Backups().Single().BackName);
         Assert.Equal("c", Text(store.Backups().Single()));
     }
