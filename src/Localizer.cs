@@ -97,7 +97,7 @@ public sealed class Localizer
             foreach (var member in memberTuple.Item2)
             {
                 ScopedAttribute scoped;
-                MemberInfo mif;
+                MemberInfo target;
                 object key;
                 object formObject;
                 if (member is ScopedAttribute)
@@ -108,8 +108,8 @@ public sealed class Localizer
                         // On the class, the named member is looked up on the form itself and
                         // skipped if absent. The derived key is, e.g.,
                         // "HostsClean.MainForm-title".
-                        mif = formType.GetMember(scoped.GetMemberName(), MemberTypes.Field | MemberTypes.Property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault();
-                        if (mif == null)
+                        target = formType.GetMember(scoped.GetMemberName(), MemberTypes.Field | MemberTypes.Property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault();
+                        if (target == null)
                         {
                             continue;
                         }
@@ -121,8 +121,8 @@ public sealed class Localizer
                         // On a member, the name is resolved on that member's current value and
                         // skipped if absent, and the key takes the form "Type-member.name".
                         formObject = GetMemberValue(targetForm, mi);
-                        mif = formObject.GetType().GetMember(scoped.GetMemberName(), MemberTypes.Field | MemberTypes.Property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault();
-                        if (mif == null)
+                        target = formObject.GetType().GetMember(scoped.GetMemberName(), MemberTypes.Field | MemberTypes.Property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic).FirstOrDefault();
+                        if (target == null)
                         {
                             continue;
                         }
@@ -131,32 +131,32 @@ public sealed class Localizer
                 }
                 else
                 {
-                    var attach = member as OptionAttribute;
-                    mif = mi;
+                    var option = member as OptionAttribute;
+                    target = mi;
                     // Derived key example: field okButton on HostsClean.MainForm gives
                     // "HostsClean.MainForm-okButton".
-                    key = attach.GetFlag() || attach.GetValue() == null ? string.Format("{0}-{1}", formType.FullName, mif.Name) : attach.GetValue();
+                    key = option.GetFlag() || option.GetValue() == null ? string.Format("{0}-{1}", formType.FullName, target.Name) : option.GetValue();
                     formObject = targetForm;
                 }
-                string tag;
+                string text;
                 // A key that is not a string must be a boxed int. A missing text falls back to
                 // GetFallbackText, which may itself be null.
                 if (key is string)
                 {
-                    tag = this.GetPackage()[key as string] ?? this.GetFallbackText();
+                    text = this.GetPackage()[key as string] ?? this.GetFallbackText();
                 }
                 else
                 {
-                    tag = this.GetPackage()[(int)key] ?? this.GetFallbackText();
+                    text = this.GetPackage()[(int)key] ?? this.GetFallbackText();
                 }
                 // The target field or property must accept a string.
-                if (mif.MemberType == MemberTypes.Field)
+                if (target.MemberType == MemberTypes.Field)
                 {
-                    (mif as FieldInfo).SetValue(formObject, tag);
+                    (target as FieldInfo).SetValue(formObject, text);
                 }
                 else
                 {
-                    (mif as PropertyInfo).SetValue(formObject, tag, null);
+                    (target as PropertyInfo).SetValue(formObject, text, null);
                 }
             }
         }
