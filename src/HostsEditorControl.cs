@@ -425,12 +425,12 @@ public sealed partial class HostsEditorControl : UserControl
 
         else
         {
-            FileAttributes fileHosts = File.GetAttributes(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)));
+            FileAttributes attributes = File.GetAttributes(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)));
       
-            if ((fileHosts & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
+            if ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
             {
-                fileHosts = SetupHelper.RemoveAttribute(fileHosts, FileAttributes.ReadOnly);
-                File.SetAttributes(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)), fileHosts);
+                attributes = SetupHelper.RemoveAttribute(attributes, FileAttributes.ReadOnly);
+                File.SetAttributes(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)), attributes);
             }
 
         }
@@ -444,12 +444,12 @@ public sealed partial class HostsEditorControl : UserControl
         else
         {
             // Attributes are read again because the read-only step above may have changed them.
-            FileAttributes fileHosts = File.GetAttributes(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)));
+            FileAttributes attributes = File.GetAttributes(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)));
 
-            if ((fileHosts & FileAttributes.Hidden) == FileAttributes.Hidden)
+            if ((attributes & FileAttributes.Hidden) == FileAttributes.Hidden)
             {
-                fileHosts = SetupHelper.RemoveAttribute(fileHosts, FileAttributes.Hidden);
-                File.SetAttributes(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)), fileHosts);
+                attributes = SetupHelper.RemoveAttribute(attributes, FileAttributes.Hidden);
+                File.SetAttributes(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), StringLookup.Get(-1379551948)), attributes);
             }
 
         }
