@@ -112,7 +112,7 @@ public sealed class MainForm2 : Form
         // effect and unsaved in-memory changes are discarded.
         settings.Load();
 
-        if ((settings.darkTeme))
+        if (settings.darkTeme)
         {
             this.BackColor = Color.FromArgb(41, 39, 40);
             menuPanel.BackColor = Color.FromArgb(41, 39, 40);

@@ -48,8 +48,7 @@ public sealed class UpdateChecker
             wc.Headers.Add("user-agent", Program.UserAgent);
             try
             {
-                var targetUrl = ConfigurationManager.AppSettings["ReleasesUrl"];
-                var json = wc.DownloadString(targetUrl);
+                var json = wc.DownloadString(ConfigurationManager.AppSettings["ReleasesUrl"]);
                 // The first entry of the releases array is taken as the latest.
                 var jObject = JObject.Parse(JArray.Parse(json)[0].ToString());
                 latestVersion = new VersionInfo(jObject);
